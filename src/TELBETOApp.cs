@@ -90,6 +90,7 @@ internal partial class Module1
             return;
         }
         List<Connection> found = new List<Connection>();
+        // i and j walk the ends of the lines, j those of the later lines only.
         for (int i = 0; i < 2 * drawing->lineCount; i++)
         {
             for (int j = (i / 2 + 1) * 2; j < 2 * drawing->lineCount; j++)

@@ -11,11 +11,11 @@ using System.Runtime.InteropServices;
 
 internal struct AcRx
 {
-    internal enum AppRetCode { kRetOK = 0, kRetError = 3 }
+    internal enum AppRetCode { kRetOK = 0 }
 
     internal enum AppMsgCode
     {
-        kNullMsg, kInitAppMsg, kUnloadAppMsg, kLoadDwgMsg, kUnloadDwgMsg, kInvkSubrMsg, kCfgMsg, kEndMsg,
+        kInitAppMsg = 1, kUnloadAppMsg, kLoadDwgMsg, kUnloadDwgMsg, kInvkSubrMsg, kCfgMsg, kEndMsg,
         kQuitMsg, kSaveMsg, kDependencyMsg, kNoDependencyMsg, kOleUnloadAppMsg, kPreQuitMsg
     }
 }
@@ -56,17 +56,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void acOpenDrawing(string path)
     {
-        double[][] rows = File.ReadAllLines(path).Where(row => row.Trim() != "")
-            .Select(row => row.Split((char[])null, StringSplitOptions.RemoveEmptyEntries).Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray()).ToArray();
+        double[] values = File.ReadAllText(path).Split((char[])null, StringSplitOptions.RemoveEmptyEntries)
+            .Select(value => double.Parse(value, CultureInfo.InvariantCulture)).ToArray();
         AcApDocument* doc = (AcApDocument*)@new((ulong)sizeof(AcApDocument));
         doc->fileName = (char*)Marshal.StringToHGlobalUni(Path.GetFullPath(path));
-        doc->lineCount = rows.Length;
-        doc->ends = (AcGePoint3d*)@new((ulong)(2 * rows.Length * sizeof(AcGePoint3d)));
-        for (int i = 0; i < rows.Length; i++)
-        {
-            doc->ends[2 * i] = new AcGePoint3d { x = rows[i][0], y = rows[i][1], z = rows[i][2] };
-            doc->ends[2 * i + 1] = new AcGePoint3d { x = rows[i][3], y = rows[i][4], z = rows[i][5] };
-        }
+        doc->lineCount = values.Length / 6;
+        doc->ends = (AcGePoint3d*)@new((ulong)values.Length * sizeof(double));
+        values.CopyTo(new Span<double>(doc->ends, values.Length));
         acDocManagerPtr()->curDocument = doc;
     }
 
