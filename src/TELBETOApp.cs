@@ -144,28 +144,16 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* dhl()
     {
-        if (docDlgMap == null)
-        {
-            docDlgMap = AfxMessageMap(acUiDialogMessageMap(), WM_ACAD_KEEPFOCUS, (delegate*<void*, ulong, long, long>)(delegate*<CDocDlg*, ulong, long, long>)&dhp);
-        }
-        return docDlgMap;
+        return AfxMessageMap(ref docDlgMap, acUiDialogMessageMap(), WM_ACAD_KEEPFOCUS, (delegate*<void*, ulong, long, long>)(delegate*<CDocDlg*, ulong, long, long>)&dhp);
     }
 
     internal static unsafe AFX_MSGMAP* dlm()
     {
-        if (kuDlgMap == null)
-        {
-            kuDlgMap = AfxMessageMap(acUiDialogMessageMap(), WM_ACAD_KEEPFOCUS, (delegate*<void*, ulong, long, long>)(delegate*<CKUDlg*, ulong, long, long>)&dlq);
-        }
-        return kuDlgMap;
+        return AfxMessageMap(ref kuDlgMap, acUiDialogMessageMap(), WM_ACAD_KEEPFOCUS, (delegate*<void*, ulong, long, long>)(delegate*<CKUDlg*, ulong, long, long>)&dlq);
     }
 
     internal static unsafe AFX_MSGMAP* dnj()
     {
-        if (ouDlgMap == null)
-        {
-            ouDlgMap = AfxMessageMap(acUiDialogMessageMap(), WM_ACAD_KEEPFOCUS, (delegate*<void*, ulong, long, long>)(delegate*<COUDlg*, ulong, long, long>)&dnn);
-        }
-        return ouDlgMap;
+        return AfxMessageMap(ref ouDlgMap, acUiDialogMessageMap(), WM_ACAD_KEEPFOCUS, (delegate*<void*, ulong, long, long>)(delegate*<COUDlg*, ulong, long, long>)&dnn);
     }
 }

@@ -18,16 +18,19 @@ internal unsafe struct AFX_MSGMAP { public AFX_MSGMAP* pBaseMap; public AFX_MSGM
 internal partial class Module1
 {
     /// <summary>
-    /// Makes a message map with its base map and one entry (none where message is 0), ended by an
-    /// entry of message 0.
+    /// Returns map, made on first use with its base map and one entry (none where message is 0),
+    /// ended by an entry of message 0.
     /// </summary>
-    internal static unsafe AFX_MSGMAP* AfxMessageMap(AFX_MSGMAP* pBaseMap, uint message, delegate*<void*, ulong, long, long> pfn)
+    internal static unsafe AFX_MSGMAP* AfxMessageMap(ref AFX_MSGMAP* map, AFX_MSGMAP* pBaseMap, uint message, delegate*<void*, ulong, long, long> pfn)
     {
-        AFX_MSGMAP* map = (AFX_MSGMAP*)@new((ulong)sizeof(AFX_MSGMAP));
-        map->pBaseMap = pBaseMap;
-        map->lpEntries = (AFX_MSGMAP_ENTRY*)@new(2 * (ulong)sizeof(AFX_MSGMAP_ENTRY));
-        map->lpEntries[0] = new AFX_MSGMAP_ENTRY { nMessage = message, pfn = pfn };
-        map->lpEntries[1] = default;
+        if (map == null)
+        {
+            map = (AFX_MSGMAP*)@new((ulong)sizeof(AFX_MSGMAP));
+            map->pBaseMap = pBaseMap;
+            map->lpEntries = (AFX_MSGMAP_ENTRY*)@new(2 * (ulong)sizeof(AFX_MSGMAP_ENTRY));
+            map->lpEntries[0] = new AFX_MSGMAP_ENTRY { nMessage = message, pfn = pfn };
+            map->lpEntries[1] = default;
+        }
         return map;
     }
 

@@ -133,10 +133,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe AFX_MSGMAP* acUiDialogMessageMap()
     {
-        if (acUiDialogMap == null)
-        {
-            acUiDialogMap = AfxMessageMap(null, 0, null);
-        }
-        return acUiDialogMap;
+        return AfxMessageMap(ref acUiDialogMap, null, 0, null);
     }
 }
