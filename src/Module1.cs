@@ -1417,7 +1417,7 @@ internal partial class Module1
     /// <summary>
     /// A zero handle means there is nothing to release, so it is never passed to edn.
     /// </summary>
-    internal static unsafe void dox(kl* c)
+    internal static unsafe void dox(System.Runtime.InteropServices.GCHandle* c)
     {
         ulong handle = (ulong)(*(long*)c);
         if (handle != 0UL)

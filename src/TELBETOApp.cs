@@ -17,7 +17,7 @@ internal partial class Module1
     /// <summary>
     /// The connections that KONEK found last, a List of Connection, through a GCHandle.
     /// </summary>
-    internal static kl konek;
+    internal static GCHandle konek;
     private static unsafe CTELBETOApp* theApp;
     private static unsafe CMenuReactor* menuReactor;
     private static unsafe AFX_MSGMAP* docDlgMap, kuDlgMap, ouDlgMap;
@@ -109,7 +109,7 @@ internal partial class Module1
                 }
             }
         }
-        konek.handle = (long)GCHandle.ToIntPtr(GCHandle.Alloc(found));
+        konek = GCHandle.Alloc(found);
         acutPrintf($"\n{found.Count} connection(s).\n");
     }
 
@@ -118,11 +118,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void makeXML()
     {
-        if (konek.handle == 0)
+        if (!konek.IsAllocated)
         {
             return;
         }
-        List<Connection> found = (List<Connection>)GCHandle.FromIntPtr((nint)konek.handle).Target;
+        List<Connection> found = (List<Connection>)konek.Target;
         string drawing = new string(acDocManagerPtr()->curDocument->fileName);
         new XElement("Konek", new XAttribute("drawing", Path.GetFileName(drawing)),
             found.Select(k => new XElement("Connection", new XAttribute("from", k.from), new XAttribute("to", k.to),
@@ -135,11 +135,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void doc()
     {
-        fixed (kl* k = &konek)
+        fixed (GCHandle* k = &konek)
         {
             dox(k);
         }
-        konek.handle = 0;
+        konek = default;
     }
 
     internal static unsafe AFX_MSGMAP* dhl()

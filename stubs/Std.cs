@@ -1,6 +1,6 @@
 // Stand-in for the C++ runtime and standard library built into the module (operators new and
-// delete, atexit, locale facets, vector and tree containers) and for gcroot (kl). Written from
-// Module1's callers; the layouts are the ones that Module1 relies on.
+// delete, atexit, locale facets, vector and tree containers). Written from Module1's callers; the
+// layouts are the ones that Module1 relies on.
 using System;
 using System.Runtime.InteropServices;
 
@@ -111,11 +111,6 @@ namespace std
     internal struct ml { }
     internal struct w { internal struct const_iterator { } }
 }
-
-/// <summary>
-/// gcroot: a GCHandle, as an IntPtr, in its leading 8 bytes.
-/// </summary>
-internal struct kl { public long handle; }
 
 internal partial class Module1
 {

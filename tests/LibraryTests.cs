@@ -176,9 +176,9 @@ public unsafe class LibraryTests
     [Fact]
     public void ModuleExitReleasesKonekAndHandlesAreCleared()
     {
-        Module1.konek.handle = (long)GCHandle.ToIntPtr(GCHandle.Alloc(new object()));
+        Module1.konek = GCHandle.Alloc(new object());
         Module1.doc();
-        Assert.Equal(0, Module1.konek.handle);
+        Assert.False(Module1.konek.IsAllocated);
         Module1.doc();
         Module1.cyn(null);
         Module1.cyn(Module1.@new(8));
