@@ -3,17 +3,17 @@ internal partial class Module1
     /// <summary>
     /// Builds the XML output, then returns 0 (kRetOK) to report success to the host.
     /// </summary>
-    internal static unsafe AcRx.AppRetCode bma(CTELBETOApp* c, void* pkt)
+    internal static unsafe AcRx.AppRetCode On_kSaveMsg(CTELBETOApp* c, void* pkt)
     {
         makeXML();
         return (AcRx.AppRetCode)0;
     }
 
-    internal static unsafe void bmb(CTELBETOApp* c)
+    internal static unsafe void initApp(CTELBETOApp* c)
     {
     }
 
-    internal static void bmc()
+    internal static void konekCommand()
     {
         getKonek();
     }
@@ -22,16 +22,16 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void bmm(CZonaDlg* c)
+    internal static unsafe void destroy(CZonaDlg* c)
     {
-        ece((CAcUiDialog*)c);
+        destroy((CAcUiDialog*)c);
     }
 
     /// <summary>
     /// Frees the buffer whose address is held in the container's first field. The one-line
     /// delete(*(long*)c) helpers below do the same for their own container types.
     /// </summary>
-    internal static unsafe void bmp(std.bs* c)
+    internal static unsafe void destroy(std.bs* c)
     {
         delete(*(long*)c);
     }
@@ -40,7 +40,7 @@ internal partial class Module1
     /// Releases storage only; no element is destroyed here. The other three-argument delete helpers
     /// behave the same way.
     /// </summary>
-    internal static unsafe void bmq(std.bt* c, AcDbObjectId* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_AcDbObjectId* c, AcDbObjectId* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
@@ -53,57 +53,57 @@ internal partial class Module1
     /// <summary>
     /// These handlers do nothing and return 0 (kRetOK) for every message they receive.
     /// </summary>
-    internal static unsafe AcRx.AppRetCode bng(AcRxDbxApp* c, void* pkt)
+    internal static unsafe AcRx.AppRetCode On_kLoadDwgMsg(AcRxDbxApp* c, void* pkt)
     {
         return (AcRx.AppRetCode)0;
     }
 
-    internal static unsafe AcRx.AppRetCode bnh(AcRxDbxApp* c, void* pkt)
+    internal static unsafe AcRx.AppRetCode On_kUnloadDwgMsg(AcRxDbxApp* c, void* pkt)
     {
         return (AcRx.AppRetCode)0;
     }
 
-    internal static unsafe AcRx.AppRetCode bni(AcRxDbxApp* c, void* pkt)
+    internal static unsafe AcRx.AppRetCode On_kInvkSubrMsg(AcRxDbxApp* c, void* pkt)
     {
         return (AcRx.AppRetCode)0;
     }
 
-    internal static unsafe AcRx.AppRetCode bnj(AcRxDbxApp* c, void* pkt)
+    internal static unsafe AcRx.AppRetCode On_kCfgMsg(AcRxDbxApp* c, void* pkt)
     {
         return (AcRx.AppRetCode)0;
     }
 
-    internal static unsafe AcRx.AppRetCode bnk(AcRxDbxApp* c, void* pkt)
+    internal static unsafe AcRx.AppRetCode On_kEndMsg(AcRxDbxApp* c, void* pkt)
     {
         return (AcRx.AppRetCode)0;
     }
 
-    internal static unsafe AcRx.AppRetCode bnl(AcRxDbxApp* c, void* pkt)
+    internal static unsafe AcRx.AppRetCode On_kQuitMsg(AcRxDbxApp* c, void* pkt)
     {
         return (AcRx.AppRetCode)0;
     }
 
-    internal static unsafe AcRx.AppRetCode bnm(AcRxDbxApp* c, void* pkt)
+    internal static unsafe AcRx.AppRetCode On_kDependencyMsg(AcRxDbxApp* c, void* pkt)
     {
         return (AcRx.AppRetCode)0;
     }
 
-    internal static unsafe AcRx.AppRetCode bnn(AcRxDbxApp* c, void* pkt)
+    internal static unsafe AcRx.AppRetCode On_kNoDependencyMsg(AcRxDbxApp* c, void* pkt)
     {
         return (AcRx.AppRetCode)0;
     }
 
-    internal static unsafe AcRx.AppRetCode bno(AcRxDbxApp* c, void* pkt)
+    internal static unsafe AcRx.AppRetCode On_kOleUnloadAppMsg(AcRxDbxApp* c, void* pkt)
     {
         return (AcRx.AppRetCode)0;
     }
 
-    internal static unsafe AcRx.AppRetCode bnp(AcRxDbxApp* c, void* pkt)
+    internal static unsafe AcRx.AppRetCode On_kPreQuitMsg(AcRxDbxApp* c, void* pkt)
     {
         return (AcRx.AppRetCode)0;
     }
 
-    internal static unsafe void bnu(CObject* c, CArchive* ar)
+    internal static unsafe void serialize(CObject* c, CArchive* ar)
     {
     }
 
@@ -111,11 +111,11 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void bnw(CObject* c, CDumpContext* dc)
+    internal static unsafe void dump(CObject* c, CDumpContext* dc)
     {
     }
 
-    internal static unsafe void bnx(CWnd* c, CDataExchange* pDX)
+    internal static unsafe void doDataExchange(CWnd* c, CDataExchange* pDX)
     {
     }
 
@@ -123,77 +123,77 @@ internal partial class Module1
     /// Each record type's cleanup runs the base Record cleanup. The cast relies on the Record part
     /// sitting at the start of each of these types.
     /// </summary>
-    internal static unsafe void bol(YExcel.BOF* c)
+    internal static unsafe void destroy(YExcel.BOF* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void bop(YExcel.YEOF* c)
+    internal static unsafe void destroy(YExcel.YEOF* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void bpd(YExcel.Workbook.Window1* c)
+    internal static unsafe void destroy(YExcel.Workbook.Window1* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void bpi(YExcel.Workbook.XF* c)
+    internal static unsafe void destroy(YExcel.Workbook.XF* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void brh(YExcel.Worksheet.Dimensions* c)
+    internal static unsafe void destroy(YExcel.Worksheet.Dimensions* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void brj(YExcel.Worksheet.Window2* c)
+    internal static unsafe void destroy(YExcel.Worksheet.Window2* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void brw(YExcel.Worksheet.ColInfo* c)
+    internal static unsafe void destroy(YExcel.Worksheet.ColInfo* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void bsi(YExcel.Worksheet.CellTable.RowBlock.CellBlock.Blank* c)
+    internal static unsafe void destroy(YExcel.Worksheet.CellTable.RowBlock.CellBlock.Blank* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void bsn(YExcel.Worksheet.CellTable.RowBlock.CellBlock.BoolErr* c)
+    internal static unsafe void destroy(YExcel.Worksheet.CellTable.RowBlock.CellBlock.BoolErr* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void bss(YExcel.Worksheet.CellTable.RowBlock.CellBlock.LabelSST* c)
+    internal static unsafe void destroy(YExcel.Worksheet.CellTable.RowBlock.CellBlock.LabelSST* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void btn(YExcel.Worksheet.CellTable.RowBlock.CellBlock.Number* c)
+    internal static unsafe void destroy(YExcel.Worksheet.CellTable.RowBlock.CellBlock.Number* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void bts(YExcel.Worksheet.CellTable.RowBlock.CellBlock.RK* c)
+    internal static unsafe void destroy(YExcel.Worksheet.CellTable.RowBlock.CellBlock.RK* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void bua(YExcel.Worksheet.CellTable.RowBlock.CellBlock.Formula.Table* c)
+    internal static unsafe void destroy(YExcel.Worksheet.CellTable.RowBlock.CellBlock.Formula.Table* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static unsafe void bvk(YExcel.Worksheet.CellTable.RowBlock.Row* c)
+    internal static unsafe void destroy(YExcel.Worksheet.CellTable.RowBlock.Row* c)
     {
-        bof((YExcel.Record*)c);
+        destroy((YExcel.Record*)c);
     }
 
-    internal static int bwr(int value)
+    internal static int intToRK(int value)
     {
         // Shifts value left two bits and sets bit 1, so 5 gives 22. The top two bits of value are
         // lost, so only values from -2^29 to 2^29 - 1 keep their size.
@@ -201,7 +201,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool bws(double value)
+    internal static bool hasAtMostTwoDecimals(double value)
     {
         // True when value has at most two decimal places. For 1.25 both sides are 12500. For 1.255
         // the left side is 12500 and the right side is 12550.
@@ -211,7 +211,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the cell's leading int.
     /// </summary>
-    internal static unsafe int bxw(YExcel.BasicExcelCell* c)
+    internal static unsafe int cellType(YExcel.BasicExcelCell* c)
     {
         return *(int*)(c);
     }
@@ -220,39 +220,39 @@ internal partial class Module1
     /// The sbyte overload handles narrow strings and the char overload handles wide ones, and each
     /// passes the string to its own writer.
     /// </summary>
-    internal static unsafe void byb(YExcel.BasicExcelCell* c, sbyte* str)
+    internal static unsafe void setString(YExcel.BasicExcelCell* c, sbyte* str)
     {
-        byf(c, str);
+        setNarrowString(c, str);
     }
 
-    internal static unsafe void byb(YExcel.BasicExcelCell* c, char* str)
+    internal static unsafe void setString(YExcel.BasicExcelCell* c, char* str)
     {
-        byg(c, str);
+        setWideString(c, str);
     }
 
     /// <summary>
     /// Resizes the container, filling any new elements with zero.
     /// </summary>
-    internal static unsafe void byp(std.ec* c, ulong _Newsize)
+    internal static unsafe void resize(std.vector_char* c, ulong _Newsize)
     {
-        byp(c, _Newsize, (sbyte)0);
+        resize(c, _Newsize, (sbyte)0);
     }
 
-    internal static unsafe void byx(std.eh* c, ulong _Newsize)
+    internal static unsafe void resize(std.vector_uint* c, ulong _Newsize)
     {
-        byx(c, _Newsize, 0u);
+        resize(c, _Newsize, 0u);
     }
 
-    internal static unsafe void bzf(std.ei* c, ulong _Newsize)
+    internal static unsafe void resize(std.vector_wchar_t* c, ulong _Newsize)
     {
-        bzf(c, _Newsize, '\0');
+        resize(c, _Newsize, '\0');
     }
 
     /// <summary>
     /// Points c at p and takes one reference by adding one to the count held in p's leading int. A
     /// null p is stored without taking any count.
     /// </summary>
-    internal static unsafe RefCount.ew* cco(RefCount.ew* c, YExcel.Worksheet.CellTable.RowBlock.CellBlock* p)
+    internal static unsafe RefCount.CellBlockRef* makeReference(RefCount.CellBlockRef* c, YExcel.Worksheet.CellTable.RowBlock.CellBlock* p)
     {
         *(long*)c = (long)p;
         if (p != null)
@@ -265,234 +265,234 @@ internal partial class Module1
     /// <summary>
     /// Neither this accessor nor the next one changes the reference count.
     /// </summary>
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock* ccq(RefCount.ew* c)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock* getCellBlock(RefCount.CellBlockRef* c)
     {
         return (YExcel.Worksheet.CellTable.RowBlock.CellBlock*)(*(long*)(c));
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock* ccr(RefCount.ew* c)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock* getConstCellBlock(RefCount.CellBlockRef* c)
     {
         return (YExcel.Worksheet.CellTable.RowBlock.CellBlock*)(*(long*)(c));
     }
 
-    internal static unsafe void cdl(std.fg* c)
+    internal static unsafe void destroy(std.fg* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdm(std.fi* c)
+    internal static unsafe void destroy(std.fi* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdn(std.fj* c)
+    internal static unsafe void destroy(std.fj* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdo(std.fl* c)
+    internal static unsafe void destroy(std.fl* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdp(std.fn* c)
+    internal static unsafe void destroy(std.fn* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdq(std.fp* c)
+    internal static unsafe void destroy(std.fp* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdr(std.fr* c)
+    internal static unsafe void destroy(std.fr* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cds(std.ft* c)
+    internal static unsafe void destroy(std.ft* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdt(std.fv* c)
+    internal static unsafe void destroy(std.fv* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdu(std.fx* c)
+    internal static unsafe void destroy(std.fx* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdv(std.fz* c)
+    internal static unsafe void destroy(std.fz* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdw(std.gb* c)
+    internal static unsafe void destroy(std.gb* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdx(std.gd* c)
+    internal static unsafe void destroy(std.gd* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdy(std.gf* c)
+    internal static unsafe void destroy(std.gf* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cdz(std.gh* c)
+    internal static unsafe void destroy(std.gh* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cea(std.gj* c)
+    internal static unsafe void destroy(std.gj* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void ceb(std.gl* c)
+    internal static unsafe void destroy(std.gl* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cec(std.gn* c)
+    internal static unsafe void destroy(std.gn* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void ced(std.gp* c)
+    internal static unsafe void destroy(std.gp* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cee(std.fe* c)
+    internal static unsafe void destroy(std.fe* c)
     {
-        byl((std.ec*)c);
+        destroy((std.vector_char*)c);
     }
 
-    internal static unsafe void cef(std.gq* c)
-    {
-        delete(*(long*)c);
-    }
-
-    internal static unsafe void ceg(std.ff* c)
-    {
-        bzc((std.ei*)c);
-    }
-
-    internal static unsafe void ceh(std.gr* c)
+    internal static unsafe void destroy(std.gq* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cei(std.gt* c)
+    internal static unsafe void destroy(std.ff* c)
+    {
+        destroy((std.vector_wchar_t*)c);
+    }
+
+    internal static unsafe void destroy(std.gr* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cet(std.gw* c)
+    internal static unsafe void destroy(std.gt* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cfa(std.fh* c, uint* _Ptr, ulong __unnamed001)
+    internal static unsafe void destroy(std.gw* c)
+    {
+        delete(*(long*)c);
+    }
+
+    internal static unsafe void deallocate(std.allocator_uint* c, uint* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cfi(std.gz* c)
+    internal static unsafe void destroy(std.gz* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void cfp(std.fk* c, YExcel.LargeString* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_LargeString* c, YExcel.LargeString* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cfx(std.fm* c, ushort* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_ushort* c, ushort* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cge(std.fo* c, YExcel.Workbook.Font* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_Font* c, YExcel.Workbook.Font* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cgl(std.fq* c, YExcel.Workbook.XF* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_XF* c, YExcel.Workbook.XF* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cgs(std.fs* c, YExcel.Workbook.Style* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_Style* c, YExcel.Workbook.Style* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void che(std.fw* c, YExcel.Workbook.BoundSheet* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_BoundSheet* c, YExcel.Workbook.BoundSheet* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void chm(std.fy* c, YExcel.Worksheet.ColInfo* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_ColInfo* c, YExcel.Worksheet.ColInfo* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cia(std.ge* c, RefCount.ew* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_CellBlockRef* c, RefCount.CellBlockRef* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cih(std.gg* c, YExcel.Worksheet.CellTable.RowBlock* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_RowBlock* c, YExcel.Worksheet.CellTable.RowBlock* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cio(std.gi* c, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_MergedCell* c, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cjc(std.gm* c, RefCount.fb* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.gm* c, RefCount.fb* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cjk(std.ea* c, std.ec* _Left, std.ec* _Right)
+    internal static unsafe bool isLess(std.less_vector_char* c, std.vector_char* _Left, std.vector_char* _Right)
     {
-        return crv(_Left, _Right);
+        return isLess(_Left, _Right);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cjq(std.eb* c, std.ei* _Left, std.ei* _Right)
+    internal static unsafe bool isLess(std.less_vector_wchar_t* c, std.vector_wchar_t* _Left, std.vector_wchar_t* _Right)
     {
-        return crw(_Left, _Right);
+        return isLess(_Left, _Right);
     }
 
-    internal static unsafe void clq(std.ga* c, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr, ulong __unnamed001)
-    {
-        delete((void*)_Ptr);
-    }
-
-    internal static unsafe void clx(std.gc* c, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_XFRK* c, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cmi(std.gk* c, YExcel.Worksheet* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_Row* c, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cmn(std.go* c, std.ef* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_Worksheet* c, YExcel.Worksheet* _Ptr, ulong __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe void deallocate(std.go* c, std.ef* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
@@ -501,7 +501,7 @@ internal partial class Module1
     /// Reads a node as a pointer to its first link. This only works because that link sits at
     /// offset zero.
     /// </summary>
-    internal static unsafe std.gu._Node** cmt(std.gu._Node* _Pnode)
+    internal static unsafe std.gu._Node** leftLink(std.gu._Node* _Pnode)
     {
         return (std.gu._Node**)(_Pnode);
     }
@@ -509,12 +509,12 @@ internal partial class Module1
     /// <summary>
     /// Casts the stored value to the element type it wraps.
     /// </summary>
-    internal static unsafe std.ec* cna(std.fe* _Val)
+    internal static unsafe std.vector_char* unwrap(std.fe* _Val)
     {
-        return (std.ec*)_Val;
+        return (std.vector_char*)_Val;
     }
 
-    internal static unsafe void cnb(std.hl* c, std.gu._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.hl* c, std.gu._Node* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
@@ -523,46 +523,46 @@ internal partial class Module1
     /// Steps the iterator in place and returns the same iterator, as prefix ++ or -- would, so
     /// calls can be chained.
     /// </summary>
-    internal static unsafe std.dx.const_iterator* cnc(std.dx.const_iterator* c)
+    internal static unsafe std.dx.const_iterator* preIncrement(std.dx.const_iterator* c)
     {
-        cof(c);
+        increment(c);
         return c;
     }
 
-    internal static unsafe std.dx.const_iterator* cnd(std.dx.const_iterator* c)
+    internal static unsafe std.dx.const_iterator* preDecrement(std.dx.const_iterator* c)
     {
-        coe(c);
+        decrement(c);
         return c;
     }
 
-    internal static unsafe std.gv._Node** cnf(std.gv._Node* _Pnode)
+    internal static unsafe std.gv._Node** leftLink(std.gv._Node* _Pnode)
     {
         return (std.gv._Node**)(_Pnode);
     }
 
-    internal static unsafe std.ei* cnm(std.ff* _Val)
+    internal static unsafe std.vector_wchar_t* unwrap(std.ff* _Val)
     {
-        return (std.ei*)_Val;
+        return (std.vector_wchar_t*)_Val;
     }
 
-    internal static unsafe void cnn(std.hn* c, std.gv._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.hn* c, std.gv._Node* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.dy.const_iterator* cno(std.dy.const_iterator* c)
+    internal static unsafe std.dy.const_iterator* preIncrement(std.dy.const_iterator* c)
     {
-        con(c);
+        increment(c);
         return c;
     }
 
-    internal static unsafe std.dy.const_iterator* cnp(std.dy.const_iterator* c)
+    internal static unsafe std.dy.const_iterator* preDecrement(std.dy.const_iterator* c)
     {
-        com(c);
+        decrement(c);
         return c;
     }
 
-    internal static unsafe void cnv(std.gs* c, YExcel.BasicExcelCell* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_BasicExcelCell* c, YExcel.BasicExcelCell* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
@@ -573,7 +573,7 @@ internal partial class Module1
     /// storage stays with the caller's allocator. The constructors that follow use the same pattern
     /// for their own element types.
     /// </summary>
-    internal static unsafe void cul(std.fk* c, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
+    internal static unsafe void construct(std.allocator_LargeString* c, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
     {
         YExcel.LargeString* target;
         void* memory = (void*)(_Ptr);
@@ -583,7 +583,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bow(_Ptr, _Val);
+                copy(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -593,7 +593,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cun(std.fo* c, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Val)
+    internal static unsafe void construct(std.allocator_Font* c, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Val)
     {
         YExcel.Workbook.Font* target;
         void* memory = (void*)(_Ptr);
@@ -603,7 +603,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bpr(_Ptr, _Val);
+                copy(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -613,7 +613,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cup(std.fq* c, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Val)
+    internal static unsafe void construct(std.allocator_XF* c, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Val)
     {
         YExcel.Workbook.XF* target;
         void* memory = (void*)(_Ptr);
@@ -623,7 +623,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bqc(_Ptr, _Val);
+                copy(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -633,7 +633,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cur(std.fs* c, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Val)
+    internal static unsafe void construct(std.allocator_Style* c, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Val)
     {
         YExcel.Workbook.Style* target;
         void* memory = (void*)(_Ptr);
@@ -643,7 +643,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bqg(_Ptr, _Val);
+                copy(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -653,7 +653,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cuu(std.fw* c, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Val)
+    internal static unsafe void construct(std.allocator_BoundSheet* c, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Val)
     {
         YExcel.Workbook.BoundSheet* target;
         void* memory = (void*)(_Ptr);
@@ -663,7 +663,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bqm(_Ptr, _Val);
+                copy(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -673,7 +673,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cuw(std.fy* c, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
+    internal static unsafe void construct(std.allocator_ColInfo* c, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
     {
         YExcel.Worksheet.ColInfo* target;
         void* memory = (void*)(_Ptr);
@@ -683,7 +683,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bru(_Ptr, _Val);
+                copy(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -693,7 +693,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cuz(std.gc* c, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
+    internal static unsafe void construct(std.allocator_Row* c, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
     {
         YExcel.Worksheet.CellTable.RowBlock.Row* target;
         void* memory = (void*)(_Ptr);
@@ -703,7 +703,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bvi(_Ptr, _Val);
+                copy(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -713,7 +713,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cvf(std.gg* c, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Val)
+    internal static unsafe void construct(std.allocator_RowBlock* c, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Val)
     {
         YExcel.Worksheet.CellTable.RowBlock* target;
         void* memory = (void*)(_Ptr);
@@ -723,7 +723,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bwc(_Ptr, _Val);
+                copy(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -733,7 +733,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cvi(std.gk* c, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Val)
+    internal static unsafe void construct(std.allocator_Worksheet* c, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Val)
     {
         YExcel.Worksheet* target;
         void* memory = (void*)(_Ptr);
@@ -743,7 +743,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bre(_Ptr, _Val);
+                copy(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -753,7 +753,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cvl(std.go* c, std.ef* _Ptr, std.ef* _Val)
+    internal static unsafe void construct(std.go* c, std.ef* _Ptr, std.ef* _Val)
     {
         std.ef* target;
         void* memory = (void*)(_Ptr);
@@ -763,7 +763,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                cdg(_Ptr, _Val);
+                copy(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -773,7 +773,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cvo(std.gs* c, YExcel.BasicExcelCell* _Ptr, YExcel.BasicExcelCell* _Val)
+    internal static unsafe void construct(std.allocator_BasicExcelCell* c, YExcel.BasicExcelCell* _Ptr, YExcel.BasicExcelCell* _Val)
     {
         YExcel.BasicExcelCell* target;
         void* memory = (void*)(_Ptr);
@@ -783,7 +783,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bxv(_Ptr, _Val);
+                copy(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -796,7 +796,7 @@ internal partial class Module1
     /// <summary>
     /// Swaps the two bytes. When both pointers refer to the same byte, nothing is written.
     /// </summary>
-    internal static unsafe void cxp(sbyte* _Left, sbyte* _Right)
+    internal static unsafe void swap(sbyte* _Left, sbyte* _Right)
     {
         if ((long)(_Left) != (long)(_Right))
         {
@@ -814,33 +814,33 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void cyk(std.locale.facet* c)
+    internal static unsafe void destroy(std.locale.facet* c)
     {
-        ebc(c);
+        destroyFacetBase(c);
     }
 
     /// <summary>
-    /// A null p is ignored and efc is not called.
+    /// A null p is ignored and free is not called.
     /// </summary>
-    internal static unsafe void cyn(void* p)
+    internal static unsafe void release(void* p)
     {
         if (p != null)
         {
-            efc(p);
+            free(p);
         }
     }
 
     /// <summary>
     /// Sets the id to null by zeroing its stub pointer.
     /// </summary>
-    internal static unsafe AcDbObjectId* cyo(AcDbObjectId* c)
+    internal static unsafe AcDbObjectId* setNull(AcDbObjectId* c)
     {
         *(long*)c = 0;
         return c;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool czw(std.jn* c, AcDbObjectId* _Left, AcDbObjectId* _Right)
+    internal static unsafe bool isLess(std.less_AcDbObjectId* c, AcDbObjectId* _Left, AcDbObjectId* _Right)
     {
         // The leading 8 bytes of each object id hold its stub pointer, and the ordering comes from
         // c5ObjIdIsLessThan on those stubs.
@@ -848,126 +848,126 @@ internal partial class Module1
         return c5ObjIdIsLessThan(*(long*)_Left, stub);
     }
 
-    internal static unsafe std.jl._Node** daf(std.jl._Node* _Pnode)
+    internal static unsafe std.jl._Node** leftLink(std.jl._Node* _Pnode)
     {
         return (std.jl._Node**)(_Pnode);
     }
 
-    internal static unsafe AcDbObjectId* dak(std.jk* _Val)
+    internal static unsafe AcDbObjectId* unwrap(std.jk* _Val)
     {
         return (AcDbObjectId*)_Val;
     }
 
-    internal static unsafe std.jc.const_iterator* dap(std.jc.const_iterator* c)
+    internal static unsafe std.jc.const_iterator* preIncrement(std.jc.const_iterator* c)
     {
-        dbx(c);
+        increment(c);
         return c;
     }
 
-    internal static unsafe std.jc.const_iterator* daq(std.jc.const_iterator* c)
+    internal static unsafe std.jc.const_iterator* preDecrement(std.jc.const_iterator* c)
     {
-        dbw(c);
+        decrement(c);
         return c;
     }
 
-    internal static unsafe void dbf(std.ju* c, std.jl._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.ju* c, std.jl._Node* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.jv._Node** dbk(std.jv._Node* _Pnode)
+    internal static unsafe std.jv._Node** leftLink(std.jv._Node* _Pnode)
     {
         return (std.jv._Node**)(_Pnode);
     }
 
-    internal static unsafe void dbt(std.jw* c, std.jv._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.jw* c, std.jv._Node* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.jd.const_iterator* dby(std.jd.const_iterator* c)
+    internal static unsafe std.jd.const_iterator* preIncrement(std.jd.const_iterator* c)
     {
-        dcf(c);
+        increment(c);
         return c;
     }
 
-    internal static unsafe AcDbObjectId* dca(std.jy* _Val)
+    internal static unsafe AcDbObjectId* unwrap(std.jy* _Val)
     {
         return (AcDbObjectId*)_Val;
     }
 
-    internal static unsafe std.w.const_iterator* dcd(std.w.const_iterator* c)
+    internal static unsafe std.w.const_iterator* preIncrement(std.w.const_iterator* c)
     {
-        dci(c);
+        increment(c);
         return c;
     }
 
-    internal static unsafe void dcz(std.ke* c)
+    internal static unsafe void destroy(std.ke* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe std.kf._Node** ddb(std.kf._Node* _Pnode)
+    internal static unsafe std.kf._Node** leftLink(std.kf._Node* _Pnode)
     {
         return (std.kf._Node**)(_Pnode);
     }
 
-    internal static unsafe void ddg(std.kg* c, std.kf._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.kg* c, std.kf._Node* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.jg.const_iterator* dds(std.jg.const_iterator* c)
+    internal static unsafe std.jg.const_iterator* preIncrement(std.jg.const_iterator* c)
     {
-        ddu(c);
+        increment(c);
         return c;
     }
 
-    internal static unsafe void ded(std.kb* c, std.ka._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.kb* c, std.ka._Node* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.w.const_iterator* del(std.w.const_iterator* c)
+    internal static unsafe std.w.const_iterator* preDecrement(std.w.const_iterator* c)
     {
-        dek(c);
+        decrement(c);
         return c;
     }
 
-    internal static unsafe std.ka._Node** dep(std.ka._Node* _Pnode)
+    internal static unsafe std.ka._Node** leftLink(std.ka._Node* _Pnode)
     {
         return (std.ka._Node**)(_Pnode);
     }
 
-    internal static unsafe AcApDocument** des(std.jt* _Val)
+    internal static unsafe AcApDocument** unwrap(std.jt* _Val)
     {
         return (AcApDocument**)_Val;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool deu(std.km* c, AcApDocument** _Left, AcApDocument** _Right)
+    internal static unsafe bool isLess(std.less_AcApDocument_ptr* c, AcApDocument** _Left, AcApDocument** _Right)
     {
         // Documents are ordered by their addresses, compared as unsigned values, so the order of a
         // container keyed on them can change from one session to the next.
         return (byte)((ulong)(*(long*)(_Left)) < (ulong)(*(long*)(_Right)) ? 1 : 0) != 0;
     }
 
-    internal static unsafe void dfe(std.kn* c)
+    internal static unsafe void destroy(std.kn* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void dff(std.kh* c, int* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_int* c, int* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void dfl(std.ko* c)
+    internal static unsafe void destroy(std.ko* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void dfm(std.ki* c, double* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_double* c, double* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
@@ -975,17 +975,17 @@ internal partial class Module1
     /// <summary>
     /// The reactor argument is ignored, and the global document manager is returned.
     /// </summary>
-    internal static unsafe AcApDocManager* dgf(CMenuReactor* c)
+    internal static unsafe AcApDocManager* documentManager(CMenuReactor* c)
     {
         return acDocManagerPtr();
     }
 
-    internal static unsafe void dgo(std.kv* c)
+    internal static unsafe void destroy(std.kv* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void dgp(std.kw* c)
+    internal static unsafe void destroy(std.kw* c)
     {
         delete(*(long*)c);
     }
@@ -995,11 +995,11 @@ internal partial class Module1
     /// first field, so the container and proxy point at each other. If the allocation returns null,
     /// null is stored in c.
     /// </summary>
-    internal static unsafe std.jl* dgv(std.jl* c, std.jn* _Parg, std.jx* _Al)
+    internal static unsafe std.jl* attachProxy(std.jl* c, std.less_AcDbObjectId* _Parg, std.jx* _Al)
     {
         void* memory;
         std._Aux_cont* proxy, raw;
-        std.jn comparator = *(_Parg);
+        std.less_AcDbObjectId comparator = *(_Parg);
         memory = @new(8);
         raw = (std._Aux_cont*)memory;
         bool constructed = false;
@@ -1025,13 +1025,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Sets up the proxy the same way as dgv, here for std.jv.
+    /// Sets up the proxy the same way as attachProxy for std.jl, here for std.jv.
     /// </summary>
-    internal static unsafe std.jv* dgw(std.jv* c, std.jn* _Parg, std.kx* _Al)
+    internal static unsafe std.jv* attachProxy(std.jv* c, std.less_AcDbObjectId* _Parg, std.kx* _Al)
     {
         void* memory;
         std._Aux_cont* proxy, raw;
-        std.jn comparator = *(_Parg);
+        std.less_AcDbObjectId comparator = *(_Parg);
         memory = @new(8);
         raw = (std._Aux_cont*)memory;
         bool constructed = false;
@@ -1056,119 +1056,119 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe void dhc(std.ky* c)
+    internal static unsafe void destroy(std.ky* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe CRuntimeClass* dhi()
+    internal static unsafe CRuntimeClass* docDlgBaseClass()
     {
-        return edp();
+        return acUiDialogRuntimeClass();
     }
 
-    internal static unsafe AFX_MSGMAP* dhk(CDocDlg* c)
+    internal static unsafe AFX_MSGMAP* getMessageMap(CDocDlg* c)
     {
-        return dhl();
+        return docDlgMessageMap();
     }
 
     /// <summary>
     /// Returns 1 whatever wParam and lParam hold.
     /// </summary>
-    internal static unsafe long dhp(CDocDlg* c, ulong wParam, long lParam)
+    internal static unsafe long onKeepFocus(CDocDlg* c, ulong wParam, long lParam)
     {
         return 1;
     }
 
-    internal static unsafe void dig(std.lm* c)
+    internal static unsafe void destroy(std.lm* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe void dii(std.lo* c)
+    internal static unsafe void destroy(std.lo* c)
     {
         delete(*(long*)c);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool dim(std.le* c, int* _Left, int* _Right)
+    internal static unsafe bool isLess(std.less_int* c, int* _Left, int* _Right)
     {
         // A strict less-than on ints, which is the ordering that ordered containers require.
         return (byte)(*(_Left) < *(_Right) ? 1 : 0) != 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool div(std.lf* c, ATL.ab* _Left, ATL.ab* _Right)
+    internal static unsafe bool isLess(std.less_CString* c, ATL.CStringT* _Left, ATL.CStringT* _Right)
     {
-        return (byte)(efq(_Left, eda((ATL.al*)(_Right))) < 0 ? 1 : 0) != 0;
+        return (byte)(compare(_Left, getString((ATL.CSimpleStringT*)(_Right))) < 0 ? 1 : 0) != 0;
     }
 
-    internal static unsafe int* dji(std.lj* _Val)
+    internal static unsafe int* unwrap(std.lj* _Val)
     {
         return (int*)_Val;
     }
 
-    internal static unsafe std.lp._Node** djk(std.lp._Node* _Pnode)
+    internal static unsafe std.lp._Node** leftLink(std.lp._Node* _Pnode)
     {
         return (std.lp._Node**)(_Pnode);
     }
 
-    internal static unsafe ATL.ab* dju(std.ll* _Val)
+    internal static unsafe ATL.CStringT* unwrap(std.ll* _Val)
     {
-        return (ATL.ab*)_Val;
+        return (ATL.CStringT*)_Val;
     }
 
-    internal static unsafe void djv(std.lu* c, std.lp._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.lu* c, std.lp._Node* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.lq._Node** djx(std.lq._Node* _Pnode)
+    internal static unsafe std.lq._Node** leftLink(std.lq._Node* _Pnode)
     {
         return (std.lq._Node**)(_Pnode);
     }
 
-    internal static unsafe int* dki(std.ln* _Val)
+    internal static unsafe int* unwrap(std.ln* _Val)
     {
         return (int*)_Val;
     }
 
-    internal static unsafe void dkj(std.lw* c, std.lq._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.lw* c, std.lq._Node* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.jg.const_iterator* dkk(std.jg.const_iterator* c)
+    internal static unsafe std.jg.const_iterator* preDecrement(std.jg.const_iterator* c)
     {
-        dkx(c);
+        decrement(c);
         return c;
     }
 
-    internal static unsafe std.lc.const_iterator* dkl(std.lc.const_iterator* c)
+    internal static unsafe std.lc.const_iterator* preIncrement(std.lc.const_iterator* c)
     {
-        dkz(c);
+        increment(c);
         return c;
     }
 
-    internal static unsafe std.ld.const_iterator* dkm(std.ld.const_iterator* c)
+    internal static unsafe std.ld.const_iterator* preIncrement(std.ld.const_iterator* c)
     {
-        dlb(c);
+        increment(c);
         return c;
     }
 
-    internal static unsafe std.ld.const_iterator* dkn(std.ld.const_iterator* c)
+    internal static unsafe std.ld.const_iterator* preDecrement(std.ld.const_iterator* c)
     {
-        dla(c);
+        decrement(c);
         return c;
     }
 
     /// <summary>
-    /// Sets up the proxy the same way as dgv, here for std.kf.
+    /// Sets up the proxy the same way as attachProxy for std.jl, here for std.kf.
     /// </summary>
-    internal static unsafe std.kf* dko(std.kf* c, std.le* _Parg, std.lk* _Al)
+    internal static unsafe std.kf* attachProxy(std.kf* c, std.less_int* _Parg, std.lk* _Al)
     {
         void* memory;
         std._Aux_cont* proxy, raw;
-        std.le comparator = *(_Parg);
+        std.less_int comparator = *(_Parg);
         memory = @new(8);
         raw = (std._Aux_cont*)memory;
         bool constructed = false;
@@ -1193,39 +1193,39 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe CRuntimeClass* dlj()
+    internal static unsafe CRuntimeClass* kuDlgBaseClass()
     {
-        return edp();
+        return acUiDialogRuntimeClass();
     }
 
-    internal static unsafe AFX_MSGMAP* dll(CKUDlg* c)
+    internal static unsafe AFX_MSGMAP* getMessageMap(CKUDlg* c)
     {
-        return dlm();
+        return kuDlgMessageMap();
     }
 
-    internal static unsafe long dlq(CKUDlg* c, ulong wParam, long lParam)
+    internal static unsafe long onKeepFocus(CKUDlg* c, ulong wParam, long lParam)
     {
         return 1;
     }
 
-    internal static unsafe void dlz(std.mj* c)
+    internal static unsafe void destroy(std.mj* c)
     {
         delete(*(long*)c);
     }
 
-    internal static unsafe std.mk._Node** dmb(std.mk._Node* _Pnode)
+    internal static unsafe std.mk._Node** leftLink(std.mk._Node* _Pnode)
     {
         return (std.mk._Node**)(_Pnode);
     }
 
-    internal static unsafe void dmg(std.ml* c, std.mk._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.ml* c, std.mk._Node* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.mg.const_iterator* dmt(std.mg.const_iterator* c)
+    internal static unsafe std.mg.const_iterator* preIncrement(std.mg.const_iterator* c)
     {
-        dmv(c);
+        increment(c);
         return c;
     }
 
@@ -1243,89 +1243,89 @@ internal partial class Module1
         return (double*)(pnt);
     }
 
-    internal static unsafe CRuntimeClass* dng()
+    internal static unsafe CRuntimeClass* ouDlgBaseClass()
     {
-        return edp();
+        return acUiDialogRuntimeClass();
     }
 
-    internal static unsafe AFX_MSGMAP* dni(COUDlg* c)
+    internal static unsafe AFX_MSGMAP* getMessageMap(COUDlg* c)
     {
-        return dnj();
+        return ouDlgMessageMap();
     }
 
-    internal static unsafe long dnn(COUDlg* c, ulong wParam, long lParam)
+    internal static unsafe long onKeepFocus(COUDlg* c, ulong wParam, long lParam)
     {
         return 1;
     }
 
     /// <summary>
-    /// Registers doc with _atexit_m so it runs when the module shuts down.
+    /// Registers releaseKonek with _atexit_m so it runs when the module shuts down.
     /// </summary>
-    internal static unsafe void dob()
+    internal static unsafe void initModule()
     {
-        _atexit_m(&doc);
+        _atexit_m(&releaseKonek);
     }
 
     /// <summary>
     /// These are the base-node casts, and each one returns null. A node of the matching type
-    /// answers with itself instead, as dom, dop and dos show.
+    /// answers with itself instead, as toText, toUnknown and toDocument show.
     /// </summary>
-    internal static unsafe TiXmlDocument* dof(TiXmlNode* c)
+    internal static unsafe TiXmlDocument* toDocument(TiXmlNode* c)
     {
         return (TiXmlDocument*)(default);
     }
 
-    internal static unsafe TiXmlElement* dog(TiXmlNode* c)
+    internal static unsafe TiXmlElement* toElement(TiXmlNode* c)
     {
         return (TiXmlElement*)(default);
     }
 
-    internal static unsafe TiXmlComment* doh(TiXmlNode* c)
+    internal static unsafe TiXmlComment* toComment(TiXmlNode* c)
     {
         return (TiXmlComment*)(default);
     }
 
-    internal static unsafe TiXmlUnknown* doi(TiXmlNode* c)
+    internal static unsafe TiXmlUnknown* toUnknown(TiXmlNode* c)
     {
         return (TiXmlUnknown*)(default);
     }
 
-    internal static unsafe TiXmlText* doj(TiXmlNode* c)
+    internal static unsafe TiXmlText* toText(TiXmlNode* c)
     {
         return (TiXmlText*)(default);
     }
 
-    internal static unsafe TiXmlDeclaration* dok(TiXmlNode* c)
+    internal static unsafe TiXmlDeclaration* toDeclaration(TiXmlNode* c)
     {
         return (TiXmlDeclaration*)(default);
     }
 
-    internal static unsafe TiXmlDocument* fhz(TiXmlNode* c)
+    internal static unsafe TiXmlDocument* toConstDocument(TiXmlNode* c)
     {
         return (TiXmlDocument*)(default);
     }
 
-    internal static unsafe TiXmlElement* fia(TiXmlNode* c)
+    internal static unsafe TiXmlElement* toConstElement(TiXmlNode* c)
     {
         return (TiXmlElement*)(default);
     }
 
-    internal static unsafe TiXmlComment* fib(TiXmlNode* c)
+    internal static unsafe TiXmlComment* toConstComment(TiXmlNode* c)
     {
         return (TiXmlComment*)(default);
     }
 
-    internal static unsafe TiXmlUnknown* fic(TiXmlNode* c)
+    internal static unsafe TiXmlUnknown* toConstUnknown(TiXmlNode* c)
     {
         return (TiXmlUnknown*)(default);
     }
 
-    internal static unsafe TiXmlText* fid(TiXmlNode* c)
+    internal static unsafe TiXmlText* toConstText(TiXmlNode* c)
     {
         return (TiXmlText*)(default);
     }
 
-    internal static unsafe TiXmlDeclaration* fie(TiXmlNode* c)
+    internal static unsafe TiXmlDeclaration* toConstDeclaration(TiXmlNode* c)
     {
         return (TiXmlDeclaration*)(default);
     }
@@ -1333,32 +1333,32 @@ internal partial class Module1
     /// <summary>
     /// A text node returns itself from its own cast.
     /// </summary>
-    internal static unsafe TiXmlText* dom(TiXmlText* c)
+    internal static unsafe TiXmlText* toText(TiXmlText* c)
     {
         return c;
     }
 
-    internal static unsafe TiXmlText* fif(TiXmlText* c)
+    internal static unsafe TiXmlText* toConstText(TiXmlText* c)
     {
         return c;
     }
 
-    internal static unsafe TiXmlUnknown* dop(TiXmlUnknown* c)
+    internal static unsafe TiXmlUnknown* toUnknown(TiXmlUnknown* c)
     {
         return c;
     }
 
-    internal static unsafe TiXmlUnknown* fig(TiXmlUnknown* c)
+    internal static unsafe TiXmlUnknown* toConstUnknown(TiXmlUnknown* c)
     {
         return c;
     }
 
-    internal static unsafe TiXmlDocument* dos(TiXmlDocument* c)
+    internal static unsafe TiXmlDocument* toDocument(TiXmlDocument* c)
     {
         return c;
     }
 
-    internal static unsafe TiXmlDocument* fih(TiXmlDocument* c)
+    internal static unsafe TiXmlDocument* toConstDocument(TiXmlDocument* c)
     {
         return c;
     }
@@ -1366,7 +1366,7 @@ internal partial class Module1
     /// <summary>
     /// Stores _node as it is; the handle holds only the pointer.
     /// </summary>
-    internal static unsafe TiXmlHandle* dou(TiXmlHandle* c, TiXmlNode* _node)
+    internal static unsafe TiXmlHandle* makeHandle(TiXmlHandle* c, TiXmlNode* _node)
     {
         *(long*)c = (long)_node;
         return c;
@@ -1377,7 +1377,7 @@ internal partial class Module1
     /// For 10^3 the low bit gives result 10 and _X becomes 100; the next bit gives 1000. _Y of 0
     /// returns 1.0.
     /// </summary>
-    internal static double dow(double _X, int _Y)
+    internal static double pow(double _X, int _Y)
     {
         uint num;
         if (_Y >= 0)
@@ -1415,14 +1415,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// A zero handle means there is nothing to release, so it is never passed to edn.
+    /// A zero handle means there is nothing to release, so it is never passed to freeHandle.
     /// </summary>
-    internal static unsafe void dox(System.Runtime.InteropServices.GCHandle* c)
+    internal static unsafe void releaseHandle(System.Runtime.InteropServices.GCHandle* c)
     {
         ulong handle = (ulong)(*(long*)c);
         if (handle != 0UL)
         {
-            edn(handle);
+            freeHandle(handle);
         }
     }
 
@@ -1433,7 +1433,7 @@ internal partial class Module1
     /// </summary>
     internal static double roundToNDP(double val, int numDP)
     {
-        double num = dow(10.0, numDP);
+        double num = pow(10.0, numDP);
         double scaled;
         scaled = num * val;
         // val times 10^numDP has to fit in an int, so the scaled value must stay within about ±2.1

@@ -24,7 +24,7 @@ internal partial class Module1
 
     static Module1()
     {
-        dob();
+        initModule();
     }
 
     /// <summary>
@@ -38,40 +38,40 @@ internal partial class Module1
             case AcRx.AppMsgCode.kInitAppMsg:
                 theApp = (CTELBETOApp*)@new((ulong)sizeof(CTELBETOApp));
                 menuReactor = (CMenuReactor*)@new((ulong)sizeof(CMenuReactor));
-                addReactor(dgf(menuReactor), menuReactor);
-                addCommand("TELBETO", "KONEK", &bmc);
-                bmb(theApp);
+                addReactor(documentManager(menuReactor), menuReactor);
+                addCommand("TELBETO", "KONEK", &konekCommand);
+                initApp(theApp);
                 return AcRx.AppRetCode.kRetOK;
             case AcRx.AppMsgCode.kUnloadAppMsg:
                 removeGroup("TELBETO");
-                removeReactor(dgf(menuReactor), menuReactor);
+                removeReactor(documentManager(menuReactor), menuReactor);
                 delete(menuReactor);
                 delete(theApp);
                 menuReactor = null;
                 theApp = null;
                 return AcRx.AppRetCode.kRetOK;
             case AcRx.AppMsgCode.kSaveMsg:
-                return bma(theApp, pkt);
+                return On_kSaveMsg(theApp, pkt);
             case AcRx.AppMsgCode.kLoadDwgMsg:
-                return bng(app, pkt);
+                return On_kLoadDwgMsg(app, pkt);
             case AcRx.AppMsgCode.kUnloadDwgMsg:
-                return bnh(app, pkt);
+                return On_kUnloadDwgMsg(app, pkt);
             case AcRx.AppMsgCode.kInvkSubrMsg:
-                return bni(app, pkt);
+                return On_kInvkSubrMsg(app, pkt);
             case AcRx.AppMsgCode.kCfgMsg:
-                return bnj(app, pkt);
+                return On_kCfgMsg(app, pkt);
             case AcRx.AppMsgCode.kEndMsg:
-                return bnk(app, pkt);
+                return On_kEndMsg(app, pkt);
             case AcRx.AppMsgCode.kQuitMsg:
-                return bnl(app, pkt);
+                return On_kQuitMsg(app, pkt);
             case AcRx.AppMsgCode.kDependencyMsg:
-                return bnm(app, pkt);
+                return On_kDependencyMsg(app, pkt);
             case AcRx.AppMsgCode.kNoDependencyMsg:
-                return bnn(app, pkt);
+                return On_kNoDependencyMsg(app, pkt);
             case AcRx.AppMsgCode.kOleUnloadAppMsg:
-                return bno(app, pkt);
+                return On_kOleUnloadAppMsg(app, pkt);
             case AcRx.AppMsgCode.kPreQuitMsg:
-                return bnp(app, pkt);
+                return On_kPreQuitMsg(app, pkt);
         }
         return AcRx.AppRetCode.kRetOK;
     }
@@ -82,7 +82,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void getKonek()
     {
-        doc();
+        releaseKonek();
         AcApDocument* drawing = acDocManagerPtr()->curDocument;
         if (drawing == null)
         {
@@ -131,29 +131,29 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Releases konek; dob registers it for module exit.
+    /// Releases konek; initModule registers it for module exit.
     /// </summary>
-    internal static unsafe void doc()
+    internal static unsafe void releaseKonek()
     {
         fixed (GCHandle* k = &konek)
         {
-            dox(k);
+            releaseHandle(k);
         }
         konek = default;
     }
 
-    internal static unsafe AFX_MSGMAP* dhl()
+    internal static unsafe AFX_MSGMAP* docDlgMessageMap()
     {
-        return AfxMessageMap(ref docDlgMap, acUiDialogMessageMap(), WM_ACAD_KEEPFOCUS, (delegate*<void*, ulong, long, long>)(delegate*<CDocDlg*, ulong, long, long>)&dhp);
+        return AfxMessageMap(ref docDlgMap, acUiDialogMessageMap(), WM_ACAD_KEEPFOCUS, (delegate*<void*, ulong, long, long>)(delegate*<CDocDlg*, ulong, long, long>)&onKeepFocus);
     }
 
-    internal static unsafe AFX_MSGMAP* dlm()
+    internal static unsafe AFX_MSGMAP* kuDlgMessageMap()
     {
-        return AfxMessageMap(ref kuDlgMap, acUiDialogMessageMap(), WM_ACAD_KEEPFOCUS, (delegate*<void*, ulong, long, long>)(delegate*<CKUDlg*, ulong, long, long>)&dlq);
+        return AfxMessageMap(ref kuDlgMap, acUiDialogMessageMap(), WM_ACAD_KEEPFOCUS, (delegate*<void*, ulong, long, long>)(delegate*<CKUDlg*, ulong, long, long>)&onKeepFocus);
     }
 
-    internal static unsafe AFX_MSGMAP* dnj()
+    internal static unsafe AFX_MSGMAP* ouDlgMessageMap()
     {
-        return AfxMessageMap(ref ouDlgMap, acUiDialogMessageMap(), WM_ACAD_KEEPFOCUS, (delegate*<void*, ulong, long, long>)(delegate*<COUDlg*, ulong, long, long>)&dnn);
+        return AfxMessageMap(ref ouDlgMap, acUiDialogMessageMap(), WM_ACAD_KEEPFOCUS, (delegate*<void*, ulong, long, long>)(delegate*<COUDlg*, ulong, long, long>)&onKeepFocus);
     }
 }

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace YExcel
 {
-    internal struct Record { public std.ec data; }
+    internal struct Record { public std.vector_char data; }
     internal struct BOF { public Record record; }
     internal struct YEOF { public Record record; }
     internal struct LargeString { }
@@ -15,8 +15,8 @@ namespace YExcel
     {
         public const int STRING = 3, WSTRING = 4;
         public int type;
-        public std.ec str;
-        public std.ei wstr;
+        public std.vector_char str;
+        public std.vector_wchar_t wstr;
     }
 
     internal struct Workbook
@@ -60,91 +60,91 @@ namespace YExcel
 
 namespace RefCount
 {
-    internal struct ew { }
+    internal struct CellBlockRef { }
     internal struct fb { }
 }
 
 internal partial class Module1
 {
-    internal static unsafe void bof(YExcel.Record* c)
+    internal static unsafe void destroy(YExcel.Record* c)
     {
-        byl(&c->data);
+        destroy(&c->data);
     }
 
-    internal static unsafe void byf(YExcel.BasicExcelCell* c, sbyte* str)
+    internal static unsafe void setNarrowString(YExcel.BasicExcelCell* c, sbyte* str)
     {
         int length = MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)str).Length + 1;
-        byp(&c->str, (ulong)length);
+        resize(&c->str, (ulong)length);
         Buffer.MemoryCopy(str, c->str._Myfirst, length, length);
         c->type = YExcel.BasicExcelCell.STRING;
     }
 
-    internal static unsafe void byg(YExcel.BasicExcelCell* c, char* str)
+    internal static unsafe void setWideString(YExcel.BasicExcelCell* c, char* str)
     {
         int length = MemoryMarshal.CreateReadOnlySpanFromNullTerminated(str).Length + 1;
-        bzf(&c->wstr, (ulong)length);
+        resize(&c->wstr, (ulong)length);
         Buffer.MemoryCopy(str, c->wstr._Myfirst, 2 * length, 2 * length);
         c->type = YExcel.BasicExcelCell.WSTRING;
     }
 
-    internal static unsafe YExcel.LargeString* bow(YExcel.LargeString* c, YExcel.LargeString* _Right)
+    internal static unsafe YExcel.LargeString* copy(YExcel.LargeString* c, YExcel.LargeString* _Right)
     {
         *c = *_Right;
         return c;
     }
 
-    internal static unsafe YExcel.Workbook.Font* bpr(YExcel.Workbook.Font* c, YExcel.Workbook.Font* _Right)
+    internal static unsafe YExcel.Workbook.Font* copy(YExcel.Workbook.Font* c, YExcel.Workbook.Font* _Right)
     {
         *c = *_Right;
         return c;
     }
 
-    internal static unsafe YExcel.Workbook.XF* bqc(YExcel.Workbook.XF* c, YExcel.Workbook.XF* _Right)
-    {
-        *c = *_Right;
-        own((sbyte**)c);
-        return c;
-    }
-
-    internal static unsafe YExcel.Workbook.Style* bqg(YExcel.Workbook.Style* c, YExcel.Workbook.Style* _Right)
-    {
-        *c = *_Right;
-        return c;
-    }
-
-    internal static unsafe YExcel.Workbook.BoundSheet* bqm(YExcel.Workbook.BoundSheet* c, YExcel.Workbook.BoundSheet* _Right)
-    {
-        *c = *_Right;
-        return c;
-    }
-
-    internal static unsafe YExcel.Worksheet.ColInfo* bru(YExcel.Worksheet.ColInfo* c, YExcel.Worksheet.ColInfo* _Right)
+    internal static unsafe YExcel.Workbook.XF* copy(YExcel.Workbook.XF* c, YExcel.Workbook.XF* _Right)
     {
         *c = *_Right;
         own((sbyte**)c);
         return c;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* bvi(YExcel.Worksheet.CellTable.RowBlock.Row* c, YExcel.Worksheet.CellTable.RowBlock.Row* _Right)
+    internal static unsafe YExcel.Workbook.Style* copy(YExcel.Workbook.Style* c, YExcel.Workbook.Style* _Right)
+    {
+        *c = *_Right;
+        return c;
+    }
+
+    internal static unsafe YExcel.Workbook.BoundSheet* copy(YExcel.Workbook.BoundSheet* c, YExcel.Workbook.BoundSheet* _Right)
+    {
+        *c = *_Right;
+        return c;
+    }
+
+    internal static unsafe YExcel.Worksheet.ColInfo* copy(YExcel.Worksheet.ColInfo* c, YExcel.Worksheet.ColInfo* _Right)
     {
         *c = *_Right;
         own((sbyte**)c);
         return c;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* bwc(YExcel.Worksheet.CellTable.RowBlock* c, YExcel.Worksheet.CellTable.RowBlock* _Right)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* copy(YExcel.Worksheet.CellTable.RowBlock.Row* c, YExcel.Worksheet.CellTable.RowBlock.Row* _Right)
+    {
+        *c = *_Right;
+        own((sbyte**)c);
+        return c;
+    }
+
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* copy(YExcel.Worksheet.CellTable.RowBlock* c, YExcel.Worksheet.CellTable.RowBlock* _Right)
     {
         *c = *_Right;
         return c;
     }
 
-    internal static unsafe YExcel.Worksheet* bre(YExcel.Worksheet* c, YExcel.Worksheet* _Right)
+    internal static unsafe YExcel.Worksheet* copy(YExcel.Worksheet* c, YExcel.Worksheet* _Right)
     {
         *c = *_Right;
         return c;
     }
 
-    internal static unsafe YExcel.BasicExcelCell* bxv(YExcel.BasicExcelCell* c, YExcel.BasicExcelCell* _Right)
+    internal static unsafe YExcel.BasicExcelCell* copy(YExcel.BasicExcelCell* c, YExcel.BasicExcelCell* _Right)
     {
         *c = *_Right;
         own((sbyte**)&c->str);

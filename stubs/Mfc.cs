@@ -1,9 +1,9 @@
 // Stand-in for MFC and ATL: runtime classes with their names, message maps with the host's
-// dispatch through a map and its bases, and the CString pieces (ATL.ab, ATL.al) that Module1 uses.
+// dispatch through a map and its bases, and the CString pieces (ATL.CStringT, ATL.CSimpleStringT) that Module1 uses.
 namespace ATL
 {
-    internal unsafe struct al { public char* m_pszData; }
-    internal struct ab { public al str; }
+    internal unsafe struct CSimpleStringT { public char* m_pszData; }
+    internal struct CStringT { public CSimpleStringT str; }
 }
 
 internal struct CObject { }
@@ -53,13 +53,13 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe char* eda(ATL.al* c)
+    internal static unsafe char* getString(ATL.CSimpleStringT* c)
     {
         return c->m_pszData;
     }
 
-    internal static unsafe int efq(ATL.ab* c, char* psz)
+    internal static unsafe int compare(ATL.CStringT* c, char* psz)
     {
-        return string.CompareOrdinal(new string(eda(&c->str)), new string(psz));
+        return string.CompareOrdinal(new string(getString(&c->str)), new string(psz));
     }
 }

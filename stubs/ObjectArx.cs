@@ -114,11 +114,11 @@ internal partial class Module1
         return (ulong)id < (ulong)stub;
     }
 
-    internal static unsafe void ece(CAcUiDialog* c)
+    internal static unsafe void destroy(CAcUiDialog* c)
     {
     }
 
-    internal static unsafe CRuntimeClass* edp()
+    internal static unsafe CRuntimeClass* acUiDialogRuntimeClass()
     {
         if (acUiDialogClass == null)
         {

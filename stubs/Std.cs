@@ -8,47 +8,47 @@ namespace std
 {
     internal struct _Aux_cont { }
     internal struct bs { }
-    internal struct bt { }
+    internal struct allocator_AcDbObjectId { }
     internal struct dx { internal struct const_iterator { } }
     internal struct dy { internal struct const_iterator { } }
-    internal struct ea { }
-    internal struct eb { }
-    internal unsafe struct ec { public sbyte* _Myfirst, _Mylast, _Myend; }
+    internal struct less_vector_char { }
+    internal struct less_vector_wchar_t { }
+    internal unsafe struct vector_char { public sbyte* _Myfirst, _Mylast, _Myend; }
     internal struct ef { }
-    internal unsafe struct eh { public uint* _Myfirst, _Mylast, _Myend; }
-    internal unsafe struct ei { public char* _Myfirst, _Mylast, _Myend; }
+    internal unsafe struct vector_uint { public uint* _Myfirst, _Mylast, _Myend; }
+    internal unsafe struct vector_wchar_t { public char* _Myfirst, _Mylast, _Myend; }
     internal struct fe { }
     internal struct ff { }
     internal struct fg { }
-    internal struct fh { }
+    internal struct allocator_uint { }
     internal struct fi { }
     internal struct fj { }
-    internal struct fk { }
+    internal struct allocator_LargeString { }
     internal struct fl { }
-    internal struct fm { }
+    internal struct allocator_ushort { }
     internal struct fn { }
-    internal struct fo { }
+    internal struct allocator_Font { }
     internal struct fp { }
-    internal struct fq { }
+    internal struct allocator_XF { }
     internal struct fr { }
-    internal struct fs { }
+    internal struct allocator_Style { }
     internal struct ft { }
     internal struct fv { }
-    internal struct fw { }
+    internal struct allocator_BoundSheet { }
     internal struct fx { }
-    internal struct fy { }
+    internal struct allocator_ColInfo { }
     internal struct fz { }
-    internal struct ga { }
+    internal struct allocator_XFRK { }
     internal struct gb { }
-    internal struct gc { }
+    internal struct allocator_Row { }
     internal struct gd { }
-    internal struct ge { }
+    internal struct allocator_CellBlockRef { }
     internal struct gf { }
-    internal struct gg { }
+    internal struct allocator_RowBlock { }
     internal struct gh { }
-    internal struct gi { }
+    internal struct allocator_MergedCell { }
     internal struct gj { }
-    internal struct gk { }
+    internal struct allocator_Worksheet { }
     internal struct gl { }
     internal struct gm { }
     internal struct gn { }
@@ -56,7 +56,7 @@ namespace std
     internal struct gp { }
     internal struct gq { }
     internal struct gr { }
-    internal struct gs { }
+    internal struct allocator_BasicExcelCell { }
     internal struct gt { }
     internal struct gu { internal struct _Node { } }
     internal struct gv { internal struct _Node { } }
@@ -69,7 +69,7 @@ namespace std
     internal struct jg { internal struct const_iterator { } }
     internal struct jk { }
     internal struct jl { internal struct _Node { } }
-    internal struct jn { }
+    internal struct less_AcDbObjectId { }
     internal struct jt { }
     internal struct ju { }
     internal struct jv { internal struct _Node { } }
@@ -81,9 +81,9 @@ namespace std
     internal struct ke { }
     internal struct kf { internal struct _Node { } }
     internal struct kg { }
-    internal struct kh { }
-    internal struct ki { }
-    internal struct km { }
+    internal struct allocator_int { }
+    internal struct allocator_double { }
+    internal struct less_AcApDocument_ptr { }
     internal struct kn { }
     internal struct ko { }
     internal struct kv { }
@@ -92,8 +92,8 @@ namespace std
     internal struct ky { }
     internal struct lc { internal struct const_iterator { } }
     internal struct ld { internal struct const_iterator { } }
-    internal struct le { }
-    internal struct lf { }
+    internal struct less_int { }
+    internal struct less_CString { }
     internal struct lj { }
     internal struct lk { }
     internal struct ll { }
@@ -129,12 +129,12 @@ internal partial class Module1
         NativeMemory.Free((void*)p);
     }
 
-    internal static unsafe void efc(void* p)
+    internal static unsafe void free(void* p)
     {
         NativeMemory.Free(p);
     }
 
-    internal static unsafe void ebc(std.locale.facet* c)
+    internal static unsafe void destroyFacetBase(std.locale.facet* c)
     {
     }
 
@@ -148,12 +148,12 @@ internal partial class Module1
         return 0;
     }
 
-    internal static void edn(ulong handle)
+    internal static void freeHandle(ulong handle)
     {
         GCHandle.FromIntPtr((nint)handle).Free();
     }
 
-    internal static unsafe std.ef* cdg(std.ef* c, std.ef* _Right)
+    internal static unsafe std.ef* copy(std.ef* c, std.ef* _Right)
     {
         *c = *_Right;
         return c;
@@ -197,39 +197,39 @@ internal partial class Module1
         old.CopyTo(new Span<T>(v[0], old.Length));
     }
 
-    internal static unsafe void byp(std.ec* c, ulong _Newsize, sbyte _Val)
+    internal static unsafe void resize(std.vector_char* c, ulong _Newsize, sbyte _Val)
     {
         resize((sbyte**)c, _Newsize, _Val);
     }
 
-    internal static unsafe void byx(std.eh* c, ulong _Newsize, uint _Val)
+    internal static unsafe void resize(std.vector_uint* c, ulong _Newsize, uint _Val)
     {
         resize((uint**)c, _Newsize, _Val);
     }
 
-    internal static unsafe void bzf(std.ei* c, ulong _Newsize, char _Val)
+    internal static unsafe void resize(std.vector_wchar_t* c, ulong _Newsize, char _Val)
     {
         resize((char**)c, _Newsize, _Val);
     }
 
-    internal static unsafe void byl(std.ec* c)
+    internal static unsafe void destroy(std.vector_char* c)
     {
         delete(c->_Myfirst);
         *c = default;
     }
 
-    internal static unsafe void bzc(std.ei* c)
+    internal static unsafe void destroy(std.vector_wchar_t* c)
     {
         delete(c->_Myfirst);
         *c = default;
     }
 
-    internal static unsafe bool crv(std.ec* _Left, std.ec* _Right)
+    internal static unsafe bool isLess(std.vector_char* _Left, std.vector_char* _Right)
     {
         return span((sbyte**)_Left).SequenceCompareTo(span((sbyte**)_Right)) < 0;
     }
 
-    internal static unsafe bool crw(std.ei* _Left, std.ei* _Right)
+    internal static unsafe bool isLess(std.vector_wchar_t* _Left, std.vector_wchar_t* _Right)
     {
         return span((char**)_Left).SequenceCompareTo(span((char**)_Right)) < 0;
     }
@@ -269,77 +269,77 @@ internal partial class Module1
         *(void***)it = node;
     }
 
-    internal static unsafe void cof(std.dx.const_iterator* c)
+    internal static unsafe void increment(std.dx.const_iterator* c)
     {
         step(c, true);
     }
 
-    internal static unsafe void con(std.dy.const_iterator* c)
+    internal static unsafe void increment(std.dy.const_iterator* c)
     {
         step(c, true);
     }
 
-    internal static unsafe void dbx(std.jc.const_iterator* c)
+    internal static unsafe void increment(std.jc.const_iterator* c)
     {
         step(c, true);
     }
 
-    internal static unsafe void dcf(std.jd.const_iterator* c)
+    internal static unsafe void increment(std.jd.const_iterator* c)
     {
         step(c, true);
     }
 
-    internal static unsafe void dci(std.w.const_iterator* c)
+    internal static unsafe void increment(std.w.const_iterator* c)
     {
         step(c, true);
     }
 
-    internal static unsafe void ddu(std.jg.const_iterator* c)
+    internal static unsafe void increment(std.jg.const_iterator* c)
     {
         step(c, true);
     }
 
-    internal static unsafe void dkz(std.lc.const_iterator* c)
+    internal static unsafe void increment(std.lc.const_iterator* c)
     {
         step(c, true);
     }
 
-    internal static unsafe void dlb(std.ld.const_iterator* c)
+    internal static unsafe void increment(std.ld.const_iterator* c)
     {
         step(c, true);
     }
 
-    internal static unsafe void dmv(std.mg.const_iterator* c)
+    internal static unsafe void increment(std.mg.const_iterator* c)
     {
         step(c, true);
     }
 
-    internal static unsafe void coe(std.dx.const_iterator* c)
+    internal static unsafe void decrement(std.dx.const_iterator* c)
     {
         step(c, false);
     }
 
-    internal static unsafe void com(std.dy.const_iterator* c)
+    internal static unsafe void decrement(std.dy.const_iterator* c)
     {
         step(c, false);
     }
 
-    internal static unsafe void dbw(std.jc.const_iterator* c)
+    internal static unsafe void decrement(std.jc.const_iterator* c)
     {
         step(c, false);
     }
 
-    internal static unsafe void dek(std.w.const_iterator* c)
+    internal static unsafe void decrement(std.w.const_iterator* c)
     {
         step(c, false);
     }
 
-    internal static unsafe void dkx(std.jg.const_iterator* c)
+    internal static unsafe void decrement(std.jg.const_iterator* c)
     {
         step(c, false);
     }
 
-    internal static unsafe void dla(std.ld.const_iterator* c)
+    internal static unsafe void decrement(std.ld.const_iterator* c)
     {
         step(c, false);
     }

@@ -9,30 +9,30 @@ public unsafe class LibraryTests
         CDocDlg doc;
         CKUDlg ku;
         COUDlg ou;
-        Assert.Equal(1, Module1.SendMessage(Module1.dhk(&doc), &doc, Module1.WM_ACAD_KEEPFOCUS, 0, 0));
-        Assert.Equal(1, Module1.SendMessage(Module1.dll(&ku), &ku, Module1.WM_ACAD_KEEPFOCUS, 0, 0));
-        Assert.Equal(1, Module1.SendMessage(Module1.dni(&ou), &ou, Module1.WM_ACAD_KEEPFOCUS, 0, 0));
-        Assert.Equal(0, Module1.SendMessage(Module1.dhk(&doc), &doc, 0x10, 0, 0));
-        Assert.True(Module1.dhi() == Module1.dlj() && Module1.dng() == Module1.dhi());
-        Assert.Equal("CAcUiDialog", new string(Module1.dng()->m_lpszClassName));
+        Assert.Equal(1, Module1.SendMessage(Module1.getMessageMap(&doc), &doc, Module1.WM_ACAD_KEEPFOCUS, 0, 0));
+        Assert.Equal(1, Module1.SendMessage(Module1.getMessageMap(&ku), &ku, Module1.WM_ACAD_KEEPFOCUS, 0, 0));
+        Assert.Equal(1, Module1.SendMessage(Module1.getMessageMap(&ou), &ou, Module1.WM_ACAD_KEEPFOCUS, 0, 0));
+        Assert.Equal(0, Module1.SendMessage(Module1.getMessageMap(&doc), &doc, 0x10, 0, 0));
+        Assert.True(Module1.docDlgBaseClass() == Module1.kuDlgBaseClass() && Module1.ouDlgBaseClass() == Module1.docDlgBaseClass());
+        Assert.Equal("CAcUiDialog", new string(Module1.ouDlgBaseClass()->m_lpszClassName));
     }
 
     [Fact]
     public void CellsKeepTheirTextAndType()
     {
-        Assert.Equal(22, Module1.bwr(5));
-        Assert.True(Module1.bws(1.25));
-        Assert.False(Module1.bws(1.255));
+        Assert.Equal(22, Module1.intToRK(5));
+        Assert.True(Module1.hasAtMostTwoDecimals(1.25));
+        Assert.False(Module1.hasAtMostTwoDecimals(1.255));
         YExcel.BasicExcelCell cell = default;
         fixed (byte* text = "ab"u8)
         {
-            Module1.byb(&cell, (sbyte*)text);
+            Module1.setString(&cell, (sbyte*)text);
         }
         fixed (char* text = "xyz")
         {
-            Module1.byb(&cell, text);
+            Module1.setString(&cell, text);
         }
-        Assert.Equal(YExcel.BasicExcelCell.WSTRING, Module1.bxw(&cell));
+        Assert.Equal(YExcel.BasicExcelCell.WSTRING, Module1.cellType(&cell));
         Assert.Equal("ab\0", new string((sbyte*)cell.str._Myfirst, 0, 3));
         Assert.Equal("xyz\0", new string(cell.wstr._Myfirst, 0, 4));
     }
@@ -43,20 +43,20 @@ public unsafe class LibraryTests
         YExcel.BasicExcelCell cell = default, cellCopy;
         fixed (byte* text = "ab"u8)
         {
-            Module1.byb(&cell, (sbyte*)text);
+            Module1.setString(&cell, (sbyte*)text);
         }
-        Module1.cvo(null, &cellCopy, &cell);
-        Module1.byl(&cell.str);
+        Module1.construct(null, &cellCopy, &cell);
+        Module1.destroy(&cell.str);
         Assert.Equal(YExcel.BasicExcelCell.STRING, cellCopy.type);
         Assert.Equal("ab", new string(cellCopy.str._Myfirst));
-        Module1.byl(&cellCopy.str);
+        Module1.destroy(&cellCopy.str);
         YExcel.Worksheet.CellTable.RowBlock.Row row = default, rowCopy;
-        Module1.byp(&row.record.data, 2, 7);
-        Module1.cuz(null, &rowCopy, &row);
-        Module1.bvk(&row);
+        Module1.resize(&row.record.data, 2, 7);
+        Module1.construct(null, &rowCopy, &row);
+        Module1.destroy(&row);
         Assert.True(row.record.data._Myfirst == null);
         Assert.Equal(7, rowCopy.record.data._Myfirst[1]);
-        Module1.bvk(&rowCopy);
+        Module1.destroy(&rowCopy);
     }
 
     [Fact]
@@ -64,10 +64,10 @@ public unsafe class LibraryTests
     {
         YExcel.Worksheet.CellTable.RowBlock.CellBlock block = default;
         long reference;
-        Module1.cco((RefCount.ew*)&reference, &block);
+        Module1.makeReference((RefCount.CellBlockRef*)&reference, &block);
         Assert.Equal(1, block.refCount);
-        Assert.True(Module1.ccq((RefCount.ew*)&reference) == &block);
-        Module1.cco((RefCount.ew*)&reference, null);
+        Assert.True(Module1.getCellBlock((RefCount.CellBlockRef*)&reference) == &block);
+        Module1.makeReference((RefCount.CellBlockRef*)&reference, null);
         Assert.Equal(0, reference);
     }
 
@@ -76,9 +76,9 @@ public unsafe class LibraryTests
     {
         TiXmlText text;
         TiXmlHandle handle;
-        Assert.True(Module1.dom(&text) == &text);
-        Assert.True(Module1.doj((TiXmlNode*)&text) == null);
-        Module1.dou(&handle, (TiXmlNode*)&text);
+        Assert.True(Module1.toText(&text) == &text);
+        Assert.True(Module1.toText((TiXmlNode*)&text) == null);
+        Module1.makeHandle(&handle, (TiXmlNode*)&text);
         Assert.True(handle.node == &text);
     }
 
@@ -89,30 +89,30 @@ public unsafe class LibraryTests
         Assert.Equal(1.24, Module1.roundToNDP(1.236, 2));
         Assert.Equal(-1.235, Module1.roundToNDP(-1.2346, 3));
         Assert.Equal(1230, Module1.roundToNDP(1234, -1));
-        Assert.Equal(0.01, Module1.dow(10, -2));
+        Assert.Equal(0.01, Module1.pow(10, -2));
         Assert.Equal(3, Module1.abs(Module1.asDblArray(&point)[2]));
-        Assert.Equal(-2, Module1.bwr(-1));
+        Assert.Equal(-2, Module1.intToRK(-1));
     }
 
     [Fact]
     public void VectorsGrowKeepingTheirElementsAndCompareInOrder()
     {
-        std.eh numbers = default;
-        Module1.byx(&numbers, 2, 7u);
-        Module1.byx(&numbers, 3);
+        std.vector_uint numbers = default;
+        Module1.resize(&numbers, 2, 7u);
+        Module1.resize(&numbers, 3);
         Assert.Equal(new uint[] { 7, 7, 0 }, Module1.span((uint**)&numbers).ToArray());
-        std.ec a = default, b = default;
-        Module1.byp(&a, 2, 1);
-        Module1.byp(&b, 1, 2);
-        Assert.True(Module1.cjk(null, &a, &b));
-        Assert.False(Module1.cjk(null, &b, &a));
-        Module1.byl(&a);
+        std.vector_char a = default, b = default;
+        Module1.resize(&a, 2, 1);
+        Module1.resize(&b, 1, 2);
+        Assert.True(Module1.isLess(null, &a, &b));
+        Assert.False(Module1.isLess(null, &b, &a));
+        Module1.destroy(&a);
         Assert.True(a._Myfirst == null && a._Mylast == null);
-        std.ei wide = default;
-        Module1.bzf(&wide, 1);
-        Assert.True(Module1.cjq(null, &wide, &wide) == false);
+        std.vector_wchar_t wide = default;
+        Module1.resize(&wide, 1);
+        Assert.True(Module1.isLess(null, &wide, &wide) == false);
         sbyte left = 1, right = 2;
-        Module1.cxp(&left, &right);
+        Module1.swap(&left, &right);
         Assert.Equal(2, left);
     }
 
@@ -120,17 +120,17 @@ public unsafe class LibraryTests
     public void OrderedKeysCompareStrictly()
     {
         AcDbObjectId low = new AcDbObjectId { stub = (AcDbStub*)8 }, high = new AcDbObjectId { stub = (AcDbStub*)-8 };
-        Assert.True(Module1.czw(null, &low, &high));
-        Assert.False(Module1.czw(null, &high, &low));
+        Assert.True(Module1.isLess(null, &low, &high));
+        Assert.False(Module1.isLess(null, &high, &low));
         AcApDocument* first = (AcApDocument*)8, second = (AcApDocument*)16;
-        Assert.True(Module1.deu(null, &first, &second));
+        Assert.True(Module1.isLess(null, &first, &second));
         int one = 1, two = 2;
-        Assert.True(Module1.dim(null, &one, &two) && !Module1.dim(null, &one, &one));
+        Assert.True(Module1.isLess(null, &one, &two) && !Module1.isLess(null, &one, &one));
         fixed (char* abc = "abc", abd = "abd")
         {
-            ATL.ab x = new ATL.ab { str = new ATL.al { m_pszData = abc } }, y = new ATL.ab { str = new ATL.al { m_pszData = abd } };
-            Assert.True(Module1.div(null, &x, &y));
-            Assert.False(Module1.div(null, &y, &x));
+            ATL.CStringT x = new ATL.CStringT { str = new ATL.CSimpleStringT { m_pszData = abc } }, y = new ATL.CStringT { str = new ATL.CSimpleStringT { m_pszData = abd } };
+            Assert.True(Module1.isLess(null, &x, &y));
+            Assert.False(Module1.isLess(null, &y, &x));
         }
     }
 
@@ -138,8 +138,8 @@ public unsafe class LibraryTests
     public void ProxiesPointBackAtTheirContainer()
     {
         long container;
-        std.jn less;
-        Module1.dgv((std.jl*)&container, &less, null);
+        std.less_AcDbObjectId less;
+        Module1.attachProxy((std.jl*)&container, &less, null);
         Assert.Equal((long)&container, *(long*)container);
         Module1.delete(container);
     }
@@ -159,17 +159,17 @@ public unsafe class LibraryTests
         one = new Node { left = &head, parent = &two, right = &head };
         three = new Node { left = &head, parent = &two, right = &head };
         Node* it = &one;
-        Module1.cof((std.dx.const_iterator*)&it);
+        Module1.increment((std.dx.const_iterator*)&it);
         Assert.True(it == &two);
-        Module1.dmv((std.mg.const_iterator*)&it);
-        Module1.cof((std.dx.const_iterator*)&it);
+        Module1.increment((std.mg.const_iterator*)&it);
+        Module1.increment((std.dx.const_iterator*)&it);
         Assert.True(it == &head);
-        Module1.cof((std.dx.const_iterator*)&it);
+        Module1.increment((std.dx.const_iterator*)&it);
         Assert.True(it == &head);
-        Module1.coe((std.dx.const_iterator*)&it);
+        Module1.decrement((std.dx.const_iterator*)&it);
         Assert.True(it == &three);
-        Module1.dla((std.ld.const_iterator*)&it);
-        Module1.coe((std.dx.const_iterator*)&it);
+        Module1.decrement((std.ld.const_iterator*)&it);
+        Module1.decrement((std.dx.const_iterator*)&it);
         Assert.True(it == &one);
     }
 
@@ -177,13 +177,13 @@ public unsafe class LibraryTests
     public void ModuleExitReleasesKonekAndHandlesAreCleared()
     {
         Module1.konek = GCHandle.Alloc(new object());
-        Module1.doc();
+        Module1.releaseKonek();
         Assert.False(Module1.konek.IsAllocated);
-        Module1.doc();
-        Module1.cyn(null);
-        Module1.cyn(Module1.@new(8));
+        Module1.releaseKonek();
+        Module1.release(null);
+        Module1.release(Module1.@new(8));
         AcDbObjectId id = new AcDbObjectId { stub = (AcDbStub*)8 };
-        Assert.True(Module1.cyo(&id)->stub == null);
-        Module1.cyk(null);
+        Assert.True(Module1.setNull(&id)->stub == null);
+        Module1.destroy((std.locale.facet*)null);
     }
 }
