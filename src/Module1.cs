@@ -1,12 +1,12 @@
 internal partial class Module1
 {
     /// <summary>
-    /// Builds the XML output, then returns 0 (kRetOK) to report success to the host.
+    /// Builds the XML output, then returns kRetOK to report success to the host.
     /// </summary>
     internal static unsafe AcRx.AppRetCode On_kSaveMsg(CTELBETOApp* c, void* pkt)
     {
         makeXML();
-        return (AcRx.AppRetCode)0;
+        return AcRx.AppRetCode.kRetOK;
     }
 
     internal static unsafe void initApp(CTELBETOApp* c)
@@ -40,7 +40,7 @@ internal partial class Module1
     /// Releases storage only; no element is destroyed here. The other three-argument delete helpers
     /// behave the same way.
     /// </summary>
-    internal static unsafe void deallocate(std.allocator_AcDbObjectId* c, AcDbObjectId* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_AcDbObjectId* c, AcDbObjectId* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -51,56 +51,56 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// These handlers do nothing and return 0 (kRetOK) for every message they receive.
+    /// These handlers do nothing and return kRetOK for every message they receive.
     /// </summary>
     internal static unsafe AcRx.AppRetCode On_kLoadDwgMsg(AcRxDbxApp* c, void* pkt)
     {
-        return (AcRx.AppRetCode)0;
+        return AcRx.AppRetCode.kRetOK;
     }
 
     internal static unsafe AcRx.AppRetCode On_kUnloadDwgMsg(AcRxDbxApp* c, void* pkt)
     {
-        return (AcRx.AppRetCode)0;
+        return AcRx.AppRetCode.kRetOK;
     }
 
     internal static unsafe AcRx.AppRetCode On_kInvkSubrMsg(AcRxDbxApp* c, void* pkt)
     {
-        return (AcRx.AppRetCode)0;
+        return AcRx.AppRetCode.kRetOK;
     }
 
     internal static unsafe AcRx.AppRetCode On_kCfgMsg(AcRxDbxApp* c, void* pkt)
     {
-        return (AcRx.AppRetCode)0;
+        return AcRx.AppRetCode.kRetOK;
     }
 
     internal static unsafe AcRx.AppRetCode On_kEndMsg(AcRxDbxApp* c, void* pkt)
     {
-        return (AcRx.AppRetCode)0;
+        return AcRx.AppRetCode.kRetOK;
     }
 
     internal static unsafe AcRx.AppRetCode On_kQuitMsg(AcRxDbxApp* c, void* pkt)
     {
-        return (AcRx.AppRetCode)0;
+        return AcRx.AppRetCode.kRetOK;
     }
 
     internal static unsafe AcRx.AppRetCode On_kDependencyMsg(AcRxDbxApp* c, void* pkt)
     {
-        return (AcRx.AppRetCode)0;
+        return AcRx.AppRetCode.kRetOK;
     }
 
     internal static unsafe AcRx.AppRetCode On_kNoDependencyMsg(AcRxDbxApp* c, void* pkt)
     {
-        return (AcRx.AppRetCode)0;
+        return AcRx.AppRetCode.kRetOK;
     }
 
     internal static unsafe AcRx.AppRetCode On_kOleUnloadAppMsg(AcRxDbxApp* c, void* pkt)
     {
-        return (AcRx.AppRetCode)0;
+        return AcRx.AppRetCode.kRetOK;
     }
 
     internal static unsafe AcRx.AppRetCode On_kPreQuitMsg(AcRxDbxApp* c, void* pkt)
     {
-        return (AcRx.AppRetCode)0;
+        return AcRx.AppRetCode.kRetOK;
     }
 
     internal static unsafe void serialize(CObject* c, CArchive* ar)
@@ -400,7 +400,7 @@ internal partial class Module1
         delete(*(long*)c);
     }
 
-    internal static unsafe void deallocate(std.allocator_uint* c, uint* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_uint* c, uint* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -410,57 +410,57 @@ internal partial class Module1
         delete(*(long*)c);
     }
 
-    internal static unsafe void deallocate(std.allocator_LargeString* c, YExcel.LargeString* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_LargeString* c, YExcel.LargeString* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.allocator_ushort* c, ushort* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_ushort* c, ushort* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.allocator_Font* c, YExcel.Workbook.Font* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_Font* c, YExcel.Workbook.Font* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.allocator_XF* c, YExcel.Workbook.XF* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_XF* c, YExcel.Workbook.XF* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.allocator_Style* c, YExcel.Workbook.Style* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_Style* c, YExcel.Workbook.Style* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.allocator_BoundSheet* c, YExcel.Workbook.BoundSheet* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_BoundSheet* c, YExcel.Workbook.BoundSheet* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.allocator_ColInfo* c, YExcel.Worksheet.ColInfo* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_ColInfo* c, YExcel.Worksheet.ColInfo* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.allocator_CellBlockRef* c, RefCount.CellBlockRef* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_CellBlockRef* c, RefCount.CellBlockRef* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.allocator_RowBlock* c, YExcel.Worksheet.CellTable.RowBlock* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_RowBlock* c, YExcel.Worksheet.CellTable.RowBlock* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.allocator_MergedCell* c, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_MergedCell* c, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.gm* c, RefCount.fb* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.gm* c, RefCount.fb* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -477,22 +477,22 @@ internal partial class Module1
         return isLess(_Left, _Right);
     }
 
-    internal static unsafe void deallocate(std.allocator_XFRK* c, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_XFRK* c, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.allocator_Row* c, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_Row* c, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.allocator_Worksheet* c, YExcel.Worksheet* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_Worksheet* c, YExcel.Worksheet* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void deallocate(std.go* c, std.ef* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.go* c, std.ef* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -514,7 +514,7 @@ internal partial class Module1
         return (std.vector_char*)_Val;
     }
 
-    internal static unsafe void deallocate(std.hl* c, std.gu._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.hl* c, std.gu._Node* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -545,7 +545,7 @@ internal partial class Module1
         return (std.vector_wchar_t*)_Val;
     }
 
-    internal static unsafe void deallocate(std.hn* c, std.gv._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.hn* c, std.gv._Node* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -562,7 +562,7 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe void deallocate(std.allocator_BasicExcelCell* c, YExcel.BasicExcelCell* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_BasicExcelCell* c, YExcel.BasicExcelCell* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -870,7 +870,7 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe void deallocate(std.ju* c, std.jl._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.ju* c, std.jl._Node* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -880,7 +880,7 @@ internal partial class Module1
         return (std.jv._Node**)(_Pnode);
     }
 
-    internal static unsafe void deallocate(std.jw* c, std.jv._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.jw* c, std.jv._Node* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -912,7 +912,7 @@ internal partial class Module1
         return (std.kf._Node**)(_Pnode);
     }
 
-    internal static unsafe void deallocate(std.kg* c, std.kf._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.kg* c, std.kf._Node* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -923,7 +923,7 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe void deallocate(std.kb* c, std.ka._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.kb* c, std.ka._Node* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -957,7 +957,7 @@ internal partial class Module1
         delete(*(long*)c);
     }
 
-    internal static unsafe void deallocate(std.allocator_int* c, int* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_int* c, int* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -967,7 +967,7 @@ internal partial class Module1
         delete(*(long*)c);
     }
 
-    internal static unsafe void deallocate(std.allocator_double* c, double* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.allocator_double* c, double* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -1117,7 +1117,7 @@ internal partial class Module1
         return (ATL.CStringT*)_Val;
     }
 
-    internal static unsafe void deallocate(std.lu* c, std.lp._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.lu* c, std.lp._Node* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -1132,7 +1132,7 @@ internal partial class Module1
         return (int*)_Val;
     }
 
-    internal static unsafe void deallocate(std.lw* c, std.lq._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.lw* c, std.lq._Node* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
@@ -1218,7 +1218,7 @@ internal partial class Module1
         return (std.mk._Node**)(_Pnode);
     }
 
-    internal static unsafe void deallocate(std.ml* c, std.mk._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.ml* c, std.mk._Node* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
