@@ -200,7 +200,6 @@ internal partial class Module1
         return (value << 2) | 2;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool hasAtMostTwoDecimals(double value)
     {
         // True when value has at most two decimal places. For 1.25 both sides are 12500. For 1.255
@@ -465,13 +464,11 @@ internal partial class Module1
         delete((void*)_Ptr);
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool isLess(std.less_vector_char* c, std.vector_char* _Left, std.vector_char* _Right)
     {
         return isLess(_Left, _Right);
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool isLess(std.less_vector_wchar_t* c, std.vector_wchar_t* _Left, std.vector_wchar_t* _Right)
     {
         return isLess(_Left, _Right);
@@ -575,9 +572,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void construct(std.allocator_LargeString* c, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
     {
-        YExcel.LargeString* target;
-        void* memory = (void*)(_Ptr);
-        target = _Ptr;
         bool constructed = false;
         try
         {
@@ -589,15 +583,12 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(target), memory); }
+            if (!constructed) { delete(_Ptr, _Ptr); }
         }
     }
 
     internal static unsafe void construct(std.allocator_Font* c, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Val)
     {
-        YExcel.Workbook.Font* target;
-        void* memory = (void*)(_Ptr);
-        target = _Ptr;
         bool constructed = false;
         try
         {
@@ -609,15 +600,12 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(target), memory); }
+            if (!constructed) { delete(_Ptr, _Ptr); }
         }
     }
 
     internal static unsafe void construct(std.allocator_XF* c, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Val)
     {
-        YExcel.Workbook.XF* target;
-        void* memory = (void*)(_Ptr);
-        target = _Ptr;
         bool constructed = false;
         try
         {
@@ -629,15 +617,12 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(target), memory); }
+            if (!constructed) { delete(_Ptr, _Ptr); }
         }
     }
 
     internal static unsafe void construct(std.allocator_Style* c, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Val)
     {
-        YExcel.Workbook.Style* target;
-        void* memory = (void*)(_Ptr);
-        target = _Ptr;
         bool constructed = false;
         try
         {
@@ -649,15 +634,12 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(target), memory); }
+            if (!constructed) { delete(_Ptr, _Ptr); }
         }
     }
 
     internal static unsafe void construct(std.allocator_BoundSheet* c, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Val)
     {
-        YExcel.Workbook.BoundSheet* target;
-        void* memory = (void*)(_Ptr);
-        target = _Ptr;
         bool constructed = false;
         try
         {
@@ -669,15 +651,12 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(target), memory); }
+            if (!constructed) { delete(_Ptr, _Ptr); }
         }
     }
 
     internal static unsafe void construct(std.allocator_ColInfo* c, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
     {
-        YExcel.Worksheet.ColInfo* target;
-        void* memory = (void*)(_Ptr);
-        target = _Ptr;
         bool constructed = false;
         try
         {
@@ -689,15 +668,12 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(target), memory); }
+            if (!constructed) { delete(_Ptr, _Ptr); }
         }
     }
 
     internal static unsafe void construct(std.allocator_Row* c, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
     {
-        YExcel.Worksheet.CellTable.RowBlock.Row* target;
-        void* memory = (void*)(_Ptr);
-        target = _Ptr;
         bool constructed = false;
         try
         {
@@ -709,15 +685,12 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(target), memory); }
+            if (!constructed) { delete(_Ptr, _Ptr); }
         }
     }
 
     internal static unsafe void construct(std.allocator_RowBlock* c, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Val)
     {
-        YExcel.Worksheet.CellTable.RowBlock* target;
-        void* memory = (void*)(_Ptr);
-        target = _Ptr;
         bool constructed = false;
         try
         {
@@ -729,15 +702,12 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(target), memory); }
+            if (!constructed) { delete(_Ptr, _Ptr); }
         }
     }
 
     internal static unsafe void construct(std.allocator_Worksheet* c, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Val)
     {
-        YExcel.Worksheet* target;
-        void* memory = (void*)(_Ptr);
-        target = _Ptr;
         bool constructed = false;
         try
         {
@@ -749,15 +719,12 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(target), memory); }
+            if (!constructed) { delete(_Ptr, _Ptr); }
         }
     }
 
     internal static unsafe void construct(std.go* c, std.ef* _Ptr, std.ef* _Val)
     {
-        std.ef* target;
-        void* memory = (void*)(_Ptr);
-        target = _Ptr;
         bool constructed = false;
         try
         {
@@ -769,15 +736,12 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(target), memory); }
+            if (!constructed) { delete(_Ptr, _Ptr); }
         }
     }
 
     internal static unsafe void construct(std.allocator_BasicExcelCell* c, YExcel.BasicExcelCell* _Ptr, YExcel.BasicExcelCell* _Val)
     {
-        YExcel.BasicExcelCell* target;
-        void* memory = (void*)(_Ptr);
-        target = _Ptr;
         bool constructed = false;
         try
         {
@@ -789,7 +753,7 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(target), memory); }
+            if (!constructed) { delete(_Ptr, _Ptr); }
         }
     }
 
@@ -798,11 +762,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void swap(sbyte* _Left, sbyte* _Right)
     {
-        if ((long)(_Left) != (long)(_Right))
+        if (_Left != _Right)
         {
-            sbyte tmp = *(_Left);
-            *(_Left) = *(_Right);
-            *(_Right) = tmp;
+            sbyte tmp = *_Left;
+            *_Left = *_Right;
+            *_Right = tmp;
         }
     }
 
@@ -839,13 +803,11 @@ internal partial class Module1
         return c;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool isLess(std.less_AcDbObjectId* c, AcDbObjectId* _Left, AcDbObjectId* _Right)
     {
         // The leading 8 bytes of each object id hold its stub pointer, and the ordering comes from
         // c5ObjIdIsLessThan on those stubs.
-        AcDbStub* stub = (AcDbStub*)(*(long*)_Right);
-        return c5ObjIdIsLessThan(*(long*)_Left, stub);
+        return c5ObjIdIsLessThan(*(long*)_Left, (AcDbStub*)*(long*)_Right);
     }
 
     internal static unsafe std.jl._Node** leftLink(std.jl._Node* _Pnode)
@@ -944,12 +906,11 @@ internal partial class Module1
         return (AcApDocument**)_Val;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool isLess(std.less_AcApDocument_ptr* c, AcApDocument** _Left, AcApDocument** _Right)
     {
         // Documents are ordered by their addresses, compared as unsigned values, so the order of a
         // container keyed on them can change from one session to the next.
-        return (byte)((ulong)(*(long*)(_Left)) < (ulong)(*(long*)(_Right)) ? 1 : 0) != 0;
+        return (ulong)*_Left < (ulong)*_Right;
     }
 
     internal static unsafe void destroy(std.kn* c)
@@ -998,10 +959,8 @@ internal partial class Module1
     internal static unsafe std.jl* attachProxy(std.jl* c, std.less_AcDbObjectId* _Parg, std.jx* _Al)
     {
         void* memory;
-        std._Aux_cont* proxy, raw;
-        std.less_AcDbObjectId comparator = *(_Parg);
+        std._Aux_cont* proxy;
         memory = @new(8);
-        raw = (std._Aux_cont*)memory;
         bool constructed = false;
         try
         {
@@ -1018,7 +977,7 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(raw), memory); }
+            if (!constructed) { delete(memory, memory); }
         }
         *(long*)(c) = (long)(proxy);
         return c;
@@ -1030,10 +989,8 @@ internal partial class Module1
     internal static unsafe std.jv* attachProxy(std.jv* c, std.less_AcDbObjectId* _Parg, std.kx* _Al)
     {
         void* memory;
-        std._Aux_cont* proxy, raw;
-        std.less_AcDbObjectId comparator = *(_Parg);
+        std._Aux_cont* proxy;
         memory = @new(8);
-        raw = (std._Aux_cont*)memory;
         bool constructed = false;
         try
         {
@@ -1050,7 +1007,7 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(raw), memory); }
+            if (!constructed) { delete(memory, memory); }
         }
         *(long*)(c) = (long)(proxy);
         return c;
@@ -1089,17 +1046,15 @@ internal partial class Module1
         delete(*(long*)c);
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool isLess(std.less_int* c, int* _Left, int* _Right)
     {
         // A strict less-than on ints, which is the ordering that ordered containers require.
-        return (byte)(*(_Left) < *(_Right) ? 1 : 0) != 0;
+        return *_Left < *_Right;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool isLess(std.less_CString* c, ATL.CStringT* _Left, ATL.CStringT* _Right)
     {
-        return (byte)(compare(_Left, getString((ATL.CSimpleStringT*)(_Right))) < 0 ? 1 : 0) != 0;
+        return compare(_Left, getString((ATL.CSimpleStringT*)(_Right))) < 0;
     }
 
     internal static unsafe int* unwrap(std.lj* _Val)
@@ -1167,10 +1122,8 @@ internal partial class Module1
     internal static unsafe std.kf* attachProxy(std.kf* c, std.less_int* _Parg, std.lk* _Al)
     {
         void* memory;
-        std._Aux_cont* proxy, raw;
-        std.less_int comparator = *(_Parg);
+        std._Aux_cont* proxy;
         memory = @new(8);
-        raw = (std._Aux_cont*)memory;
         bool constructed = false;
         try
         {
@@ -1187,7 +1140,7 @@ internal partial class Module1
         }
         finally
         {
-            if (!constructed) { delete((void*)(raw), memory); }
+            if (!constructed) { delete(memory, memory); }
         }
         *(long*)(c) = (long)(proxy);
         return c;
@@ -1272,62 +1225,62 @@ internal partial class Module1
     /// </summary>
     internal static unsafe TiXmlDocument* toDocument(TiXmlNode* c)
     {
-        return (TiXmlDocument*)(default);
+        return null;
     }
 
     internal static unsafe TiXmlElement* toElement(TiXmlNode* c)
     {
-        return (TiXmlElement*)(default);
+        return null;
     }
 
     internal static unsafe TiXmlComment* toComment(TiXmlNode* c)
     {
-        return (TiXmlComment*)(default);
+        return null;
     }
 
     internal static unsafe TiXmlUnknown* toUnknown(TiXmlNode* c)
     {
-        return (TiXmlUnknown*)(default);
+        return null;
     }
 
     internal static unsafe TiXmlText* toText(TiXmlNode* c)
     {
-        return (TiXmlText*)(default);
+        return null;
     }
 
     internal static unsafe TiXmlDeclaration* toDeclaration(TiXmlNode* c)
     {
-        return (TiXmlDeclaration*)(default);
+        return null;
     }
 
     internal static unsafe TiXmlDocument* toConstDocument(TiXmlNode* c)
     {
-        return (TiXmlDocument*)(default);
+        return null;
     }
 
     internal static unsafe TiXmlElement* toConstElement(TiXmlNode* c)
     {
-        return (TiXmlElement*)(default);
+        return null;
     }
 
     internal static unsafe TiXmlComment* toConstComment(TiXmlNode* c)
     {
-        return (TiXmlComment*)(default);
+        return null;
     }
 
     internal static unsafe TiXmlUnknown* toConstUnknown(TiXmlNode* c)
     {
-        return (TiXmlUnknown*)(default);
+        return null;
     }
 
     internal static unsafe TiXmlText* toConstText(TiXmlNode* c)
     {
-        return (TiXmlText*)(default);
+        return null;
     }
 
     internal static unsafe TiXmlDeclaration* toConstDeclaration(TiXmlNode* c)
     {
-        return (TiXmlDeclaration*)(default);
+        return null;
     }
 
     /// <summary>
@@ -1382,7 +1335,7 @@ internal partial class Module1
         uint num;
         if (_Y >= 0)
         {
-            num = (uint)(_Y);
+            num = (uint)_Y;
         }
         else
         {
@@ -1400,7 +1353,7 @@ internal partial class Module1
                 result *= _X;
             }
 
-            num = (num >> 1);
+            num >>= 1;
             // The loop breaks before squaring, which saves a last square that is never used and
             // could overflow to infinity for large bases.
             if (num == 0)
@@ -1434,8 +1387,7 @@ internal partial class Module1
     internal static double roundToNDP(double val, int numDP)
     {
         double num = pow(10.0, numDP);
-        double scaled;
-        scaled = num * val;
+        double scaled = num * val;
         // val times 10^numDP has to fit in an int, so the scaled value must stay within about ±2.1
         // billion.
         int rounded;
@@ -1443,11 +1395,11 @@ internal partial class Module1
         // example, -123.6 - 0.5 = -124.1 truncates to -124, while +0.5 would give -123.
         if (scaled < 0.0)
         {
-            rounded = ((int)(scaled - 0.5));
+            rounded = (int)(scaled - 0.5);
         }
         else
         {
-            rounded = ((int)(scaled + 0.5));
+            rounded = (int)(scaled + 0.5);
         }
 
         return rounded / num;
