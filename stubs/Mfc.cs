@@ -1,5 +1,6 @@
 // Stand-in for MFC and ATL: runtime classes with their names, message maps with the host's
-// dispatch through a map and its bases, and the CString pieces (ATL.CStringT, ATL.CSimpleStringT) that Module1 uses.
+// dispatch through a map and its bases, and the CString pieces (ATL.CStringT, ATL.CSimpleStringT)
+// that Module1 uses.
 namespace ATL
 {
     internal unsafe struct CSimpleStringT { public char* m_pszData; }
